@@ -1,0 +1,9 @@
+namespace ralroLin
+{
+    public class zzLanguage
+    {
+        #region Language
+        #endregion
+
+    }
+}

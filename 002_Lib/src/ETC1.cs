@@ -1,0 +1,18 @@
+using Microsoft.Win32;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using System.Management;
+using static System.Collections.Specialized.BitVector32;
+using Lib;
+using static System.Windows.Forms.AxHost;
+
+namespace Lib
+{
+    /// <summary>
+    /// Empty class in the Lib namespace.
+    /// </summary>
+    public class ETC1
+    {
+    }
+
+}
