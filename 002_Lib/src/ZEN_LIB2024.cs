@@ -577,22 +577,43 @@ namespace Lib
 
         public static byte[] AESEncrypt256(byte[] encryptData, string password)
         {
-            return null;
+            byte[] key = sha256Managed.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password));
+            using (ICryptoTransform enc = aes.CreateEncryptor(key, key.Take(16).ToArray()))
+                return enc.TransformFinalBlock(encryptData, 0, encryptData.Length);
         }
 
         public static byte[] AESDecrypt256(byte[] decryptData, string password)
         {
-            return null;
+            byte[] key = sha256Managed.ComputeHash(System.Text.Encoding.UTF8.GetBytes(password));
+            using (ICryptoTransform dec = aes.CreateDecryptor(key, key.Take(16).ToArray()))
+                return dec.TransformFinalBlock(decryptData, 0, decryptData.Length);
         }
 
         public static string AESEncrypt256_Base64(string encryptString, string password)
         {
-            return null;
+            return Convert.ToBase64String(AESEncrypt256(System.Text.Encoding.UTF8.GetBytes(encryptString), password));
         }
 
         public static string AESDecrypt256_Base64(string decryptString, string password)
         {
-            return null;
+            return System.Text.Encoding.UTF8.GetString(AESDecrypt256(Convert.FromBase64String(decryptString), password));
+        }
+
+        /// <summary>
+        /// 설정 파일에 쓰는 값 암호화 (pwd 키)
+        /// </summary>
+        public static string encryption(string value)
+        {
+            return AESEncrypt256_Base64(value, pwd);
+        }
+
+        /// <summary>
+        /// encryption 의 역. 복호화할 수 없는 값(빈 값, 손상)은 null
+        /// </summary>
+        public static string decryption(string value)
+        {
+            try { return AESDecrypt256_Base64(value, pwd); }
+            catch { return null; }
         }
     }
 

@@ -263,7 +263,7 @@ namespace Lib
         /// <param name="value"></param>
         /// <param name="remove_char"></param>
         /// <returns></returns>
-        public static DateTime string_to_datetime (string value, string[] remove_char)
+        public static DateTime string_to_datetime (string value, params string[] remove_char)
         {
             foreach (string h in remove_char)
             {

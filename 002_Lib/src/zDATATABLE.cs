@@ -169,6 +169,19 @@ namespace Lib
             return select(dt, filter, "");
         }
         /// <summary>
+        /// DataTable 필터링 수행 후 앞에서 top 개 리턴
+        /// </summary>
+        /// <param name="dt"></param>
+        /// <param name="filter"></param>
+        /// <param name="top"></param>
+        /// <returns></returns>
+        public static DataTable select(DataTable dt, string filter, int top)
+        {
+            DataTable dt_top = dt.Clone();
+            foreach (DataRow dr in dt.Select(filter).Take(top)) dt_top.ImportRow(dr);
+            return dt_top;
+        }
+        /// <summary>
         /// DataTable 필터링 수행 후 리턴
         /// </summary>
         /// <param name="dt"></param>

@@ -186,6 +186,8 @@ namespace Lib
         /// </summary>
         private void Timer_rx_Tick(object sender, EventArgs e)
         {
+            // mono never raises DataReceived, so bytes waiting at the port are also taken here.
+            try { if (serial.IsOpen && serial.BytesToRead > 0) fn_serial_rx(null, null); } catch { }
             if (serial_rx_buffer.Count == 0) return;
 
             if (serial_rx_buffer.Count >= 1024) // 버퍼오버
@@ -490,14 +492,11 @@ namespace Lib
                     serial.PortName = port;
                     serial.BaudRate = baudrate;
                     serial.DataBits = 8;
-                    serial.DiscardNull = false;
                     serial.DtrEnable = true;
                     serial.Handshake = System.IO.Ports.Handshake.None;
                     serial.Parity = System.IO.Ports.Parity.None;
-                    serial.ParityReplace = 63;
                     serial.ReadBufferSize = 4096;
                     serial.ReadTimeout = -1;
-                    serial.ReceivedBytesThreshold = 1;
                     serial.RtsEnable = true;
                     serial.StopBits = System.IO.Ports.StopBits.One;
                     serial.WriteBufferSize = 2048;
@@ -539,14 +538,11 @@ namespace Lib
                     serial.PortName = port;
                     serial.BaudRate = baudrate;
                     serial.DataBits = 8;
-                    serial.DiscardNull = false;
                     serial.DtrEnable = true;
                     serial.Handshake = System.IO.Ports.Handshake.None;
                     serial.Parity = System.IO.Ports.Parity.None;
-                    serial.ParityReplace = 63;
                     serial.ReadBufferSize = 4096;
                     serial.ReadTimeout = -1;
-                    serial.ReceivedBytesThreshold = 1;
                     serial.RtsEnable = true;
                     serial.StopBits = System.IO.Ports.StopBits.One;
                     serial.WriteBufferSize = 2048;

@@ -218,7 +218,7 @@ namespace BASIC
 
 
 			if (_Rev.ver == zMARIADB_BELTETEC.dr[0]["ver"].ToString()) return;
-			if (_Rev.ver_check) zPROCESS.start("BELTETEC_AutoUpdate.exe");
+			if (_Rev.ver_check) zPROCESS.start("AutoUpdate.exe");
 		}
 
 		public void check_rdlc()

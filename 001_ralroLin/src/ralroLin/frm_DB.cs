@@ -45,8 +45,8 @@ namespace ralroLin
             // written back encrypted, so later loads find it.
             if ((str_db == null) || (str_db == ""))
             {
-                str_db = "sollatia_erp";
-                Lib.zINI_FILE.ini_write("database", "db", Lib.zAES_DES.encryption("sollatia_erp"), zzGlobal.path_db_config);
+                str_db = "ertech_erp";
+                Lib.zINI_FILE.ini_write("database", "db", Lib.zAES_DES.encryption("ertech_erp"), zzGlobal.path_db_config);
             }
             if ((str_port == null) || (str_port == ""))
             {
@@ -60,8 +60,8 @@ namespace ralroLin
             }
             if ((str_pw == null) || (str_pw == ""))
             {
-                str_pw = "sollatia";
-                Lib.zINI_FILE.ini_write("database", "pw", Lib.zAES_DES.encryption("sollatia"), zzGlobal.path_db_config);
+                str_pw = "<LOCAL_DB_PASSWORD>";
+                Lib.zINI_FILE.ini_write("database", "pw", Lib.zAES_DES.encryption("<LOCAL_DB_PASSWORD>"), zzGlobal.path_db_config);
             }
 
             // This runs in Shown because a control can take focus only once the form is visible.
@@ -78,14 +78,14 @@ namespace ralroLin
             // Only the fields change; nothing is written until Save.
             ztb_id.T = "root";
             ztb_pw.PasswordChar = '●';
-            ztb_pw.T = "sollatia";
+            ztb_pw.T = "<LOCAL_DB_PASSWORD>";
         }
 
         private void bt_save_Click(object sender, EventArgs e)
         {
             // Database name and port are always rewritten with the fixed values, whatever was read
             // on load.
-            Lib.zINI_FILE.ini_write("database", "db", Lib.zAES_DES.encryption("sollatia_erp"), zzGlobal.path_db_config);
+            Lib.zINI_FILE.ini_write("database", "db", Lib.zAES_DES.encryption("ertech_erp"), zzGlobal.path_db_config);
             Lib.zINI_FILE.ini_write("database", "port", Lib.zAES_DES.encryption("3306"), zzGlobal.path_db_config);
             Lib.zINI_FILE.ini_write("database", "id", Lib.zAES_DES.encryption(ztb_id.Text), zzGlobal.path_db_config);
             Lib.zINI_FILE.ini_write("database", "pw", Lib.zAES_DES.encryption(ztb_pw.Text), zzGlobal.path_db_config);
@@ -93,7 +93,7 @@ namespace ralroLin
             // login without rereading the file.
             zzGlobal.db_ip = "localhost";
             zzGlobal.db_port = "3306";
-            zzGlobal.db_name = "sollatia_erp";
+            zzGlobal.db_name = "ertech_erp";
             zzGlobal.db_id = ztb_id.Text;
             zzGlobal.db_pw = ztb_pw.Text;
 

@@ -142,10 +142,10 @@ namespace ralroLin
             init_controls();
             DoubleBuffered = true;
 
-            // The tab control and the serial list are published through static holders so that
+            // The tab control and the A/S list are published through static holders so that
             // code elsewhere can reach this form's controls.
-            zzTabControls.tabControl_serial = tabControl;
-            zzDLV.dlv_serial_list = fdl1;
+            zzTabControls.tabControl_as = tabControl;
+            zzDLV.dlv_as_list = fdl1;
 
             timer_enter.Interval = 1;
             timer_enter.Tick += new EventHandler(frm_Enter_Tick);

@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Reporting.WinForms;
 using MySql.Data.MySqlClient;
 using System;

@@ -10,12 +10,10 @@ using System.Management;
 using MySql.Data.MySqlClient;
 
 using Lib;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Windows;
 
 using System.Threading;
-using ralroLin.controls;
 using Microsoft.SqlServer.Server;
 using BrightIdeasSoftware;
 using Microsoft.Reporting.WinForms;

@@ -257,7 +257,7 @@ namespace ralroLin {
             zzDLV.dlv_invoice_list = fdl1;
 
             zzDLV.dlv_invoice_serial_temp = fdl2;
-            zzDLV.dlv_invoice_list = fdl3;
+            zzDLV.dlv_invoice_serial_list = fdl3;
 
             // An interval of 1 ms defers the reload until the current Enter event has finished.
             // The tick handler stops the timer, so each Enter triggers exactly one reload.

@@ -30,16 +30,16 @@ namespace ralroLin
             Lib.zDLV.col_Init(dlv, 3, false);
             Lib.zDLV.col_Init(dlv, 4, false); // hidden
             Lib.zDLV.col_Init(dlv, 5, "품목코드", 70);
-            Lib.zDLV.col_Init(dlv, 6, "품목명", 220, editor: true, check_edit: true);
-            Lib.zDLV.col_Init(dlv, 7, "규격", 100, editor: true, check_edit: true);
+            Lib.zDLV.col_Init(dlv, 6, "품목명", 220, true, true);
+            Lib.zDLV.col_Init(dlv, 7, "규격", 100, true, true);
             Lib.zDLV.col_Init(dlv, 8, false);
-            Lib.zDLV.col_Init(dlv, 9, "제조사", 80, editor: true, check_edit: true);
+            Lib.zDLV.col_Init(dlv, 9, "제조사", 80, true, true);
             Lib.zDLV.col_Init(dlv, 10, false);
-            Lib.zDLV.col_Init(dlv, 11, "수량", 65, editor: true, check_edit: true);
-            Lib.zDLV.col_Init(dlv, 12, "출고수량", 70, editor: true, check_edit: true);
-            Lib.zDLV.col_Init(dlv, 13, "단가", 85, editor: true, check_edit: true);
+            Lib.zDLV.col_Init(dlv, 11, "수량", 65, true, true);
+            Lib.zDLV.col_Init(dlv, 12, "출고수량", 70, true, true);
+            Lib.zDLV.col_Init(dlv, 13, "단가", 85, true, true);
             Lib.zDLV.col_Init(dlv, 14, "금액", 90);
-            Lib.zDLV.col_Init(dlv, 15, "     메모", 300, editor: true, check_edit: true);
+            Lib.zDLV.col_Init(dlv, 15, "     메모", 300, true, true);
             // Column 15 keeps a left-aligned header, and its leading spaces give the text an
             // indent.
             dlv.AllColumns[15].HeaderTextAlign = HorizontalAlignment.Left;

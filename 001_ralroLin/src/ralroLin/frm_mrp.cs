@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.IO;
 using BrightIdeasSoftware;
-using Excel = Microsoft.Office.Interop.Excel;
 using Lib;
 
 namespace ralroLin

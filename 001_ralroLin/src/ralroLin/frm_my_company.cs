@@ -597,14 +597,14 @@ namespace ralroLin
             {
                 zzGlobal.img_logo = true;
                 Bitmap bmp = Lib.zIMAGE.byte_to_bitmap(img1);
-                Lib.zIMAGE.save(bmp, new Size(673, 300), true, true, "./img/logo.png");
+                Lib.zIMAGE.save(bmp, new Size(673, 300), true, true, "./IMG/logo.png");
             }
             if (imgbox2.Image == null) zzGlobal.img_stamp = false;
             else
             {
                 zzGlobal.img_stamp = true;
                 Bitmap bmp = Lib.zIMAGE.byte_to_bitmap(img2);
-                Lib.zIMAGE.save(Lib.zIMAGE.SetImgOpacity(bmp, 50), new Size(150, 150), true, true, true, "./img/stamp.png");
+                Lib.zIMAGE.save(Lib.zIMAGE.SetImgOpacity(bmp, 50), new Size(150, 150), true, true, true, "./IMG/stamp.png");
             }
             return;
         }

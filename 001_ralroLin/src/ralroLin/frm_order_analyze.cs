@@ -23,7 +23,7 @@ namespace ralroLin
         {
             this.DoubleBuffered = true;
 
-            zzTabControls.tabControl_sale_analyze = tabControl;
+            zzTabControls.tabControl_order_analyze = tabControl;
 
             // A one-millisecond timer defers the reload until the Enter event has finished. The
             // timer is stopped after one reload, so each Enter refreshes once.

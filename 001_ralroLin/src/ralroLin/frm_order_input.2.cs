@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BrightIdeasSoftware;
 using System.Drawing;
-using Excel;
 using Lib;
 using MySql.Data.MySqlClient;
 

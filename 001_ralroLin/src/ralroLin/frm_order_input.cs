@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Microsoft.Reporting.WinForms;
-using PagedControl;
 
 using Lib;
-using static Lib.ExcelTemplateGenerator;
 using MySql.Data.MySqlClient;
 using System.Drawing;
 using System.ComponentModel;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.CodeDom;
 using System.Threading;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
 using System.Data.OleDb;

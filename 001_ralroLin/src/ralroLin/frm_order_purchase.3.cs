@@ -16,7 +16,6 @@ using Lib;
 
 using MySql.Data.MySqlClient;
 
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ralroLin
 {

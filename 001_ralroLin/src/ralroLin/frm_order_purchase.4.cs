@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ralroLin.Lib;
+using Lib;
 using BrightIdeasSoftware;
 using MySql.Data.MySqlClient;
 

@@ -6,43 +6,6 @@ namespace ralroLin
 {
     public partial class frm_order_purchase : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.Button bt_ok;
-        public System.Windows.Forms.Button bt_new;
-        public System.Windows.Forms.Button bt_delete;
-        private System.Windows.Forms.Button bt_close;
-        public BrightIdeasSoftware.FastDataListView dlv_sel;
-        public BrightIdeasSoftware.FastDataListView dlv_sel_items;
-        public Lib.zTEXTBOX ztb_search;
-        private Lib.zTEXTBOX ztb_txt;
-        private Lib.zTEXTBOX ztb_customers;
-        private Lib.zTEXTBOX ztb_person_name;
-        private Lib.zTEXTBOX ztb_address;
-        private Lib.zTEXTBOX ztb_customers_email;
-        private BrightIdeasSoftware.FastDataListView fdl1;
-        public zENUM.MODE now_mode;
-        private System.Windows.Forms.Button bt_del;
-        private Lib.zTEXTBOX ztb_customers_resident;
-        private Lib.zTEXTBOX ztb_user_tel;
-        private Lib.zTEXTBOX ztb_user_name;
-        private Lib.zTEXTBOX ztb_payment_terms;
-        private Lib.zTEXTBOX ztb_delivery_place;
-        private Lib.zTEXTBOX ztb_memo;
-        private Lib.zTEXTBOX ztb_customers_tel;
-        private Lib.zTEXTBOX ztb_person_tel;
-        private Lib.zTEXTBOX ztb_customers_registration;
-        private DateTimePicker dtp_completion;
-        private DateTimePicker dtp_deadline;
-        private DateTimePicker dtp_date;
-        private Lib.zTEXTBOX ztb_expiration_period;
-        private Button bt_up;
-        private Button bt_dn;
-        private Button bt_print;
-        private DateTimePicker dtp_payment;
-        private DateTimePicker dtp_tax;
-        private Lib.zTEXTBOX ztb_search_items;
-        private System.ComponentModel.IContainer components = null;
-        public System.Windows.Forms.Button bt_items_add;
-        private ListBox listbox_customers;
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg1, System.Windows.Forms.Keys keyData)
         {

@@ -9,9 +9,7 @@ using MySql.Data.MySqlClient;
 
 using Lib;
 
-using Pribevia;
 using BrightIdeasSoftware;
-using PagedControl;
 using Cyotek.Windows.Forms;
 
 namespace ralroLin

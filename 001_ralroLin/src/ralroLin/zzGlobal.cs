@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Management;
 
-using Excel = Microsoft.Office.Interop.Excel;
-using Application = Microsoft.Office.Interop.Excel.Application;
 
 using System.Drawing;
 

@@ -61,7 +61,7 @@ namespace AutoUpdate
         private void frmMain_Shown(object sender, EventArgs e)
         {
             // BELTETEC 프로그램 종료
-            zPROCESS.kill("BELTETEC2024");
+            zPROCESS.kill("ralroLin");
             zMARIADB.zIP = zWEBSITE.read_text("http://updates.example/ip");
             zMARIADB.zPort = "3306";
             zMARIADB.zName = "erp_info";
@@ -161,7 +161,7 @@ namespace AutoUpdate
         }
         public void fn_done1(object o, EventArgs e)
         {
-            zPROCESS.start("BELTETEC2024.exe");
+            zPROCESS.start("ralroLin.exe");
             Close();
         }
         #endregion

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace ralroLin
+{
+    public partial class frm_items_excel : Form
+    {
+        public string path { get; set; }
+        public string bom_pkey { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ralroLin
+{
+    public partial class frm_staff : Form
+    {
+    }
+}
