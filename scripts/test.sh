@@ -11,6 +11,7 @@ if [ -n "$need" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
 bash 001_ralroLin/db/setup.sh
+mysql -u root < stubs/UpdateServer/setup.sql
 if [ -z "$DISPLAY" ]; then
     Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 &
     export DISPLAY=:99
@@ -20,10 +21,17 @@ dotnet build tests/Tests.csproj -nologo -v q
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:9
 cd bin/Tests
 rc=0
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow -xml result.xml "$@" || rc=$?
+run="mono $HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe Tests.dll -noshadow"
+# the updater reads its entry assembly, which only a run without xunit's app domain has
+$run -noclass AutoUpdateTests -xml result1.xml "$@" || rc=$?
+$run -noappdomain -class AutoUpdateTests -xml result2.xml "$@" || rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as E
-a = E.parse("result.xml").getroot().find("assembly")
-print(f"Tests: {int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
+n = {"passed": 0, "failed": 0, "skipped": 0}
+for f in ("result1.xml", "result2.xml"):
+    for a in E.parse(f).getroot().iter("assembly"):
+        for k in n: n[k] += int(a.get(k, 0))
+        n["failed"] += int(a.get("errors", 0))
+print(f"Tests: {n['passed']} passed, {n['failed']} failed, {n['skipped']} skipped")
 PY
 exit $rc

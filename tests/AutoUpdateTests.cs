@@ -15,9 +15,10 @@ using Xunit;
 public class AloneCollection { }
 
 /// <summary>
-/// The updater (AutoUpdate, jobs.md U1) against the update server's stand-in (stubs/UpdateServer/setup.sql run,
-/// tests run with MONO_IOMAP=all as the updater is): in a copy of its database of the test's own (test_update_u1),
-/// through the account the updater names, with a folder of the test's own as the updater's folder.
+/// The updater (AutoUpdate, jobs.md U1) against the update server's stand-in (stubs/UpdateServer/setup.sql run):
+/// in a copy of its database of the test's own (test_update_u1), through the account the updater names, with a
+/// folder of the test's own as the updater's folder. Needs what the updater needs: MONO_IOMAP=all for its paths,
+/// and an entry assembly for zAPP, which xunit's app domain has not (xunit.console -noappdomain).
 /// </summary>
 [Collection("alone")]
 public class AutoUpdateTests
@@ -32,8 +33,9 @@ public class AutoUpdateTests
         byte[] data = new byte[5000];
         new Random(1).NextBytes(data);
         string setup = File.ReadAllText(Repo("stubs/UpdateServer/setup.sql"));
-        string table = setup.Substring(setup.IndexOf("CREATE TABLE"), setup.IndexOf(';', setup.IndexOf("CREATE TABLE")) - setup.IndexOf("CREATE TABLE"));
-        Run($"DROP DATABASE IF EXISTS {db}; CREATE DATABASE {db}; " + table.Replace("erp_info.", db + ".") + ";");
+        int at = setup.IndexOf("CREATE TABLE");
+        string table = setup.Substring(at, setup.IndexOf(';', at) - at).Replace("erp_info.", db + ".");
+        Run($"DROP DATABASE IF EXISTS {db}; CREATE DATABASE {db}; {table};");
         Insert("notice.txt", "", notice);
         Insert("data.bin", "\\sub", data);
 
@@ -41,7 +43,8 @@ public class AutoUpdateTests
         string app = Path.Combine(top, "app");
         if (Directory.Exists(top)) Directory.Delete(top, true);
         Directory.CreateDirectory(app);
-        // the ERP this test starts: it leaves a mark in its folder
+        // an old copy the update replaces, and the ERP this test starts: it leaves a mark in its folder
+        File.WriteAllText(Path.Combine(app, "notice.txt"), "old");
         File.WriteAllText(Path.Combine(app, "ralroLin.exe"), "#!/bin/sh\necho started > started.txt\n");
         Process.Start("chmod", "+x " + Path.Combine(app, "ralroLin.exe")).WaitForExit();
 
@@ -108,7 +111,7 @@ public class AutoUpdateTests
 
     static string Repo(string file)
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        string dir = Path.GetDirectoryName(typeof(AutoUpdateTests).Assembly.Location);
         while (!File.Exists(Path.Combine(dir, file))) dir = Path.GetDirectoryName(dir);
         return Path.Combine(dir, file);
     }

@@ -9,7 +9,6 @@ using Xunit;
 /// The data layer's rules the document screens rest on: the shared document numbers, the serial
 /// numbers, the first sign-up rows; in a database of the tests' own (test_data_zzdb).
 /// </summary>
-[Collection("db")]
 public class DataDbTests : IDisposable
 {
     const string db = "test_data_zzdb";

@@ -62,7 +62,6 @@ namespace ralroLin
             this.tabControl.Location = new System.Drawing.Point(10, 25);
             this.tabControl.Margin = new System.Windows.Forms.Padding(1);
             this.tabControl.Name = "tabControl";
-            this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(1888, 917);
             this.tabControl.TabIndex = 4;
             // 

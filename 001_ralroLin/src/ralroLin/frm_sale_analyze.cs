@@ -96,7 +96,7 @@ namespace ralroLin
                     zDLV.col_Init(dlv[i], 5, false);
                     // Year headers are taken from the clock when the lists are built. A later
                     // refresh does not recompute them.
-                    for (int j = 0; j < 12; j++) zDLV.col_Init(dlv[i], 6 + j, DateTime.Now.AddYears((j + 1) * -1).ToString("yyyy") + "년", 110);
+                    for (int j = 0; j < 12; j++) zDLV.col_Init(dlv[i], 6 + j, DateTime.Now.AddYears(j * -1).ToString("yyyy") + "년", 110);
                     DataRow dr = zzData.dt_sale_analyze[1].Rows[0];
                     for (int j = 0; j < 11; j++)
                     {
@@ -121,7 +121,7 @@ namespace ralroLin
                     zDLV.col_Init(dlv[i], 3, "품목명", 220);
                     zDLV.col_Init(dlv[i], 4, "규격", 120);
                     zDLV.col_Init(dlv[i], 5, "제조사", 80);
-                    for (int j = 0; j < 12; j++) zDLV.col_Init(dlv[i], 6 + j, DateTime.Now.AddYears((j + 1) * -1).ToString("yyyy") + "년", 90);
+                    for (int j = 0; j < 12; j++) zDLV.col_Init(dlv[i], 6 + j, DateTime.Now.AddYears(j * -1).ToString("yyyy") + "년", 90);
                     DataRow dr = zzData.dt_sale_analyze[3].Rows[0];
                     for (int j = 0; j < 11; j++)
                     {

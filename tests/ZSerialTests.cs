@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Lib;
+using Xunit;
+
+/// <summary>
+/// The serial-port terminal form (003_Lib zSERIAL, jobs.md Z1): a HEX frame typed in a send slot goes out
+/// with the check the form adds, through the slot's button handler and zSEND, which hands the frame it
+/// writes to zTX (before the port check, so no device is needed here).
+/// </summary>
+public class ZSerialTests
+{
+    const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+    [Fact]
+    public void Hex_frame_goes_out_with_crc16_appended_or_checksum_before_etx()
+    {
+        zSERIAL form = new zSERIAL();
+        try
+        {
+            var sent = new List<byte[]>();
+            form.zTX += v => sent.Add(v);
+            ((ComboBox)Field(form, "cb_serial_tx_mode")).SelectedIndex = 0;   // TX(HEX)
+
+            // CRC16 (Modbus): read one register of slave 1
+            ((ComboBox)Field(form, "cb_serial_check")).SelectedIndex = 2;
+            ((TextBox)Field(form, "tb_send1")).Text = "01 03 00 00 00 01";
+            Send(form);
+            // CHECKSUM: STX '1' '2' <checksum> ETX, the checksum (two's complement of 31+32) goes before ETX
+            ((ComboBox)Field(form, "cb_serial_check")).SelectedIndex = 3;
+            ((TextBox)Field(form, "tb_send1")).Text = "02 31 32 00 03";
+            Send(form);
+
+            Assert.Equal(2, sent.Count);
+            Assert.Equal(new byte[] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01, 0x84, 0x0A }, sent[0]);
+            Assert.Equal(new byte[] { 0x02, 0x31, 0x32, 0x9D, 0x03 }, sent[1]);
+        }
+        finally { form.Dispose(); }
+    }
+
+    static void Send(zSERIAL form)
+    {
+        typeof(zSERIAL).GetMethod("btn_send_Click", any).Invoke(form, new object[] { Field(form, "btn_send1"), EventArgs.Empty });
+    }
+
+    static object Field(zSERIAL form, string name)
+    {
+        return typeof(zSERIAL).GetField(name, any).GetValue(form);
+    }
+}
