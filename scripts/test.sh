@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-complete xvfb mariadb-server fonts-nanum socat; do
+for p in mono-complete xvfb mariadb-server fonts-nanum socat cups printer-driver-cups-pdf; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -12,6 +12,10 @@ if [ -n "$need" ]; then
 fi
 bash 001_ralroLin/db/setup.sh
 mysql -u root < stubs/UpdateServer/setup.sql
+# a printer for the print jobs: CUPS with a PDF queue
+service cups start >/dev/null 2>&1 || true
+for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 if [ -z "$DISPLAY" ]; then
     Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 &
     export DISPLAY=:99

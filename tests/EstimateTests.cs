@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -23,6 +25,7 @@ static class Sales
 
     public static T Open<T>(string db, string key) where T : Form
     {
+        MySql.Data.MySqlClient.MySqlConnection.ClearAllPools();   // a pooled connection may still stand in the last test's dropped database
         TestDb.Open(db);
         zMARIADB.cmd("INSERT INTO t_my_company VALUES ('0','제조업','전자부품','','(주)테스트전자','123-45-67890','홍길동','True','제조','전자부품','서울시 강남구 1','02-123-4567','','me@example.com','20250101000000');");
         zMARIADB.cmd("INSERT INTO z_config VALUES ('0','TS');");
@@ -77,6 +80,7 @@ static class Sales
     /// <summary>A click on a cell of a list, the text typed into its editor, Enter.</summary>
     public static void EditCell(FastDataListView dlv, int row, string column, string text)
     {
+        Ui.Pump(30);
         Rectangle b = dlv.GetItem(row).Bounds;
         int x = b.X;
         foreach (ColumnHeader c in dlv.Columns.Cast<ColumnHeader>().OrderBy(c => c.DisplayIndex))
@@ -109,7 +113,164 @@ public class EstimateTests : IDisposable
 {
     const string db = "test_sales_estimate";
     readonly frm_estimate frm;
+    readonly FastDataListView fdl1;
+    static string Today => DateTime.Now.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 
-    public EstimateTests() { frm = Sales.Open<frm_estimate>(db, "estimate"); }
+    public EstimateTests()
+    {
+        frm = Sales.Open<frm_estimate>(db, "estimate");
+        fdl1 = Sales.Get<FastDataListView>(frm, "fdl1");
+    }
     public void Dispose() { Sales.Close(db); }
+
+    List<string> Save() => Ui.Answer(() => Sales.Click(frm, "zbt_ok_Click"));
+
+    // New; two items of the category '부품' and one blank line; quantities and prices as typed in the list
+    void NewLines()
+    {
+        Sales.Click(frm, "zbt_new_Click");
+        Sales.AddItems(frm, 1, 0, 1);
+        Sales.Click(frm, "zbt_add_Click", Sales.Get<Button>(frm, "bt_add"));
+        Sales.EditCell(fdl1, 0, "quantity", "10");
+        Sales.EditCell(fdl1, 1, "quantity", "20");
+        Sales.EditCell(fdl1, 1, "price", "85");
+        Sales.EditCell(fdl1, 2, "name", "설치비");
+        Sales.EditCell(fdl1, 2, "quantity", "2");
+        Sales.EditCell(fdl1, 2, "price", "1000");
+    }
+
+    string Create()
+    {
+        NewLines();
+        Sales.Customer(frm, "가나상사");
+        Save();
+        Ui.Pump(100);   // the list selects the new estimate again
+        return Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T;
+    }
+
+    [Fact]
+    public void Create_with_items_and_a_blank_line_refused_without_customer()
+    {
+        NewLines();
+        Assert.Equal("총계: 5,200원", Sales.Get<Label>(frm, "lb_all_price").Text);   // 10x150 + 20x85 + 2x1,000
+
+        Assert.Equal(new[] { "선택된 거래처가 없습니다.\n거래처를 선택하세요!" }, Save());
+        Assert.Equal(0, Sales.Rows("SELECT * FROM t_estimate").Rows.Count);
+
+        Sales.Customer(frm, "가나상사");
+        Assert.Equal(new[] { $"'{Today}-1' 등록!" }, Save());
+
+        DataRow head = Sales.Rows("SELECT * FROM t_estimate").Rows.Cast<DataRow>().Single();
+        Assert.Equal($"{Today}-1", head["pkey"]);
+        Assert.Equal("C001", head["customers_pkey"]);
+        Assert.Equal("'볼트 M8' 외 2건", head["name"]);
+        Assert.Equal("5,200", head["price"]);
+        var lines = Sales.Rows("SELECT items_pkey, name, quantity, price, total_price FROM t_estimate_list ORDER BY idx").Rows.Cast<DataRow>()
+            .Select(r => string.Join("|", r.ItemArray)).ToArray();
+        Assert.Equal(new[] { "P001|볼트 M8|10|150|1,500", "P002|너트 M8|20|85|1,700", "|설치비|2|1,000|2,000" }, lines);
+    }
+
+    [Fact]
+    public void Open_again_shows_header_and_lines_as_saved()
+    {
+        string key = Create();
+        Sales.SelectDocs(frm);
+        Assert.Equal("", Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T);
+
+        Sales.SelectDocs(frm, 0);
+        Assert.Equal(key, Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T);
+        Assert.Equal("가나상사", Sales.Get<zTEXTBOX>(frm, "ztb_customers").T);
+        Assert.Equal("park@ganada.kr", Sales.Get<zTEXTBOX>(frm, "ztb_customers_email").T);
+        Assert.Equal(DateTime.Today, Sales.Get<DateTimePicker>(frm, "dtp_date").Value.Date);
+        Assert.Equal(new[] { "10", "20", "2" }, zzData.dt_estimate_list.Rows.Cast<DataRow>().Select(r => r["quantity"].ToString()));
+        Assert.Equal("총계: 5,200원", Sales.Get<Label>(frm, "lb_all_price").Text);
+    }
+
+    [Fact]
+    public void Modify_a_line_and_the_date_saves_under_the_new_key()
+    {
+        string key = Create();
+        Sales.SelectDocs(frm, 0);
+        Sales.Click(frm, "zbt_modify_Click");
+        Sales.EditCell(fdl1, 0, "quantity", "12");
+        DateTime day = DateTime.Today.AddDays(-3);
+        Sales.Get<DateTimePicker>(frm, "dtp_date").Value = day;
+        string moved = day.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "-1";
+        Assert.Equal(moved, Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T);
+
+        Assert.Equal(new[] { $"'{moved}' 저장!" }, Save());
+
+        DataRow head = Sales.Rows("SELECT * FROM t_estimate").Rows.Cast<DataRow>().Single();
+        Assert.Equal(moved, head["pkey"]);
+        Assert.Equal(day.ToString("yyyy-MM-dd"), head["pkey_date"]);
+        Assert.Equal("5,500", head["price"]);
+        Assert.Equal(0, Sales.Rows($"SELECT * FROM t_estimate_list WHERE pkey='{key}'").Rows.Count);
+        Assert.Equal("12", Sales.Rows($"SELECT quantity FROM t_estimate_list WHERE pkey='{moved}' AND idx=0").Rows[0][0]);
+    }
+
+    [Fact]
+    public void Delete_two_after_the_confirmation()
+    {
+        string first = Create();
+        Create();
+        Sales.SelectDocs(frm, 0, 1);
+
+        var shown = Ui.Answer(() => Sales.Click(frm, "zbt_delete_Click"), DialogResult.Yes);
+
+        Assert.Single(shown);
+        Assert.EndsWith("' 외 1건 삭제하시겠습니까?", shown[0]);
+        Assert.Equal(0, Sales.Rows("SELECT * FROM t_estimate").Rows.Count);
+        Assert.Equal(0, Sales.Rows("SELECT * FROM t_estimate_list").Rows.Count);
+        Assert.Equal(0, zzData.dt_estimate[0].Rows.Count);
+    }
+
+    [Fact]
+    public void Search_as_you_type_and_the_customer_screen_from_the_button()
+    {
+        Create();
+        string second = Create();
+        FastDataListView list = Sales.Get<FastDataListView>(frm, "dlv_sel");
+        Assert.Equal(2, list.GetItemCount());
+
+        Sales.Get<zTEXTBOX>(frm, "ztb_search").Text = second;
+        Ui.Pump(100);
+        Assert.Equal(1, list.GetItemCount());
+        Sales.Get<zTEXTBOX>(frm, "ztb_search").Text = "";
+        Ui.Pump(100);
+        Assert.Equal(2, list.GetItemCount());
+
+        Ui.Answer(() => Sales.Click(frm, "zbt_config_purchase_name_Click"), DialogResult.Yes);
+        Assert.NotNull(zzFormControls.form_customers);
+        Assert.Same(zzTabControls.manina_tab_customers, zzGlobal.tabcontrol.SelectedTab);
+    }
+
+    [Fact]
+    public void Print_preview_then_pdf()
+    {
+        string key = Create();
+        Sales.SelectDocs(frm, 0);
+        string cwd = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), "test_sales_estimate_print");
+        Directory.CreateDirectory(dir);
+        Environment.CurrentDirectory = dir;
+        try
+        {
+            string path = Path.Combine(dir, "견적서.pdf");
+            Ui.Answer(() => Sales.Click(frm, "bt_print_Click"), (Action<Form>)(f =>
+            {
+                var printer = (ComboBox)f.Controls.Find("cb_printer", true)[0];
+                printer.SelectedItem = printer.Items[printer.Items.Count - 1];
+                ((RadioButton)f.Controls.Find("rb_pdf", true)[0]).Checked = true;
+                ((Button)f.Controls.Find("bt_print", true)[0]).PerformClick();
+            }), path);
+
+            string pdf = File.ReadAllText(path);
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Contains("/Count 1", pdf);
+        }
+        finally
+        {
+            Environment.CurrentDirectory = cwd;
+            Directory.Delete(dir, true);
+        }
+    }
 }

@@ -114,7 +114,7 @@ namespace Tests
 
             // the estimate's customer box offers the buyer, the purchase order's the seller
             Form est = open("estimate");
-            est.GetType().GetMethod("zbt_new_Click").Invoke(est, new object[] { null, EventArgs.Empty });
+            click(est, "zbt_new_Click");
             get<zTEXTBOX>(est, "ztb_customers").Text = "0";      // typed: both codes start with it
             Assert.Equal(new[] { "0001) 한국전자" }, get<ListBox>(est, "listbox_customers").Items.Cast<object>().Select(o => o.ToString()));
             Form po = open("order_purchase");
@@ -236,13 +236,13 @@ namespace Tests
             string[] shown = Ui.Answer(() => click(f, "zbt_login_Click")).ToArray();
             if (!zMARIADB.db_conn_status) zMARIADB.open();      // a refused login closes the connection
             frmMain opened = get<frmMain>(f, "_frmMain");
-            if (opened == null) f.Dispose();
-            else
+            if (opened != null)
             {
                 Assert.True(opened.Visible);
                 opened.Close();                                  // and the login window with it
                 opened.Dispose();
             }
+            f.Dispose();
             return shown;
         }
 

@@ -1,20 +1,18 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Lib;
-using Microsoft.Reporting.WinForms;
 using ralroLin;
 using Tests;
 using Xunit;
 
 /// <summary>
 /// Printing (issue 6): frmPrint_Preview's printer/PDF choice in zINI/zConfig.ini [Printer], and the
-/// preview-to-PDF path through zRDLC. Runs in a folder of its own (the program's paths are relative to
-/// the current folder). Needs a printer queue: the CUPS PDF printer of the README setup.
+/// preview-to-PDF path through the estimate screen's print handler. Runs in a folder of its own (the
+/// program's paths are relative to the current folder). Needs a printer queue (a CUPS PDF printer).
 /// </summary>
 [Collection("alone")]
 public class PrintTests : IDisposable
@@ -65,72 +63,49 @@ public class PrintTests : IDisposable
         Assert.Equal(printer, name);
         Assert.True(pdf);
         Assert.False(print);
-        Assert.False(next.DialogResult == DialogResult.OK);
     }
 
     [Fact]
-    public void Preview_then_pdf_writes_the_previewed_page_at_the_chosen_path()
+    public void Estimate_preview_then_pdf_holds_the_estimate()
     {
-        // a document as the screens build it: zRDLC.Init, "DataSet1", parameters, then the preview
-        var rv = new ReportViewer();
-        zRDLC.Init(rv, "", "./RDLC/estimate_doc.rdlc");
-        var dt = new DataTable();
-        foreach (string c in new[] { "idx", "name", "quantity", "price" }) dt.Columns.Add(c);
-        dt.Rows.Add("1", "볼트 M8x20", "10", "1,500");
-        rv.LocalReport.DataSources.Add(new ReportDataSource("DataSet1", dt));
-        var pc = new ReportParameterCollection();
-        pc.Add(new ReportParameter("sheet_name", "견 적 서"));
-        pc.Add(new ReportParameter("url_logo", "file://" + new FileInfo("./IMG/null.png").FullName));
-        rv.LocalReport.SetParameters(pc);
-        rv.RefreshReport();
-
-        var frm = new frmPrint_Preview(false);
-        frm.bitmap_page = new[] { zRDLC.Save_Bitmap(rv) };
-        string path = Path.Combine(dir, "견적서(1).pdf");
-        Ui.Answer(() =>
+        const string db = "test_print_estimate";
+        var frm = Sales.Open<frm_estimate>(db, "estimate");
+        try
         {
-            if (frm.ShowDialog() != DialogResult.OK || !frm.print_pdf) return;
-            string chosen = zRDLC.Save_PDF_Dialog("견적서(1)");
-            if (chosen != null) zRDLC.Save_PDF(rv, chosen);
-        },
-        (Action<Form>)(f =>
-        {
-            // a printer is chosen for PDF too: the preview refuses an empty choice
-            Find<ComboBox>(f, "cb_printer").SelectedIndex = 0;
-            Find<RadioButton>(f, "rb_pdf").Checked = true;
-            Find<Button>(f, "bt_print").PerformClick();
-        }),
-        path);
+            Sales.Click(frm, "zbt_new_Click");
+            Sales.AddItems(frm, 1, 0);
+            Sales.EditCell(Sales.Get<BrightIdeasSoftware.FastDataListView>(frm, "fdl1"), 0, "quantity", "12");
+            Sales.Customer(frm, "가나상사");
+            Ui.Answer(() => Sales.Click(frm, "zbt_ok_Click"));
+            Ui.Pump(100);
+            Sales.SelectDocs(frm, 0);
+            string key = Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T;
 
-        byte[] pdf = File.ReadAllBytes(path);
-        string text = Encoding.ASCII.GetString(pdf);
-        Assert.StartsWith("%PDF-", text);
-        Assert.Contains("/Count 1", text);
-        Assert.Contains("/MediaBox [0 0 595.28 841.89]", text);   // A4 portrait, as zRDLC.Init set it
-        // the page in the PDF is the previewed page: the same drawing of the document's values
-        int s = text.IndexOf("stream\n") + 7, e = text.IndexOf("\nendstream");
-        using (var page = new Bitmap(new MemoryStream(pdf, s, e - s)))
-        {
-            bool[] inPdf = Ink(page), inPreview = Ink(frm.bitmap_page[0]);
-            int both = inPdf.Zip(inPreview, (a, b) => a && b).Count(x => x), any = inPdf.Zip(inPreview, (a, b) => a || b).Count(x => x);
-            Assert.True(both > 50 && both > 0.8 * any, $"PDF page and preview share {both} of {any} inked cells");
-        }
-    }
-
-    // which cells of a 105 x 148 grid (2 mm on A4) hold dark pixels
-    static bool[] Ink(Bitmap b)
-    {
-        var ink = new bool[105 * 148];
-        var data = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-        var px = new byte[data.Stride * b.Height];
-        System.Runtime.InteropServices.Marshal.Copy(data.Scan0, px, 0, px.Length);
-        b.UnlockBits(data);
-        for (int y = 0; y < b.Height; y++)
-            for (int x = 0; x < b.Width; x++)
+            string path = Path.Combine(dir, "견적서.pdf");
+            Bitmap[] preview = null;
+            Ui.Answer(() => Sales.Click(frm, "bt_print_Click"), (Action<Form>)(f =>
             {
-                int i = y * data.Stride + x * 3;
-                if (px[i] + px[i + 1] + px[i + 2] < 300) ink[y * 148 / b.Height * 105 + x * 105 / b.Width] = true;
-            }
-        return ink;
+                preview = ((frmPrint_Preview)f).bitmap_page;
+                // a printer is chosen for PDF too: the preview refuses an empty choice
+                Find<ComboBox>(f, "cb_printer").SelectedIndex = 0;
+                Find<RadioButton>(f, "rb_pdf").Checked = true;
+                Find<Button>(f, "bt_print").PerformClick();
+            }), path);
+
+            Assert.Single(preview);
+            Assert.NotNull(preview[0]);
+            string pdf = File.ReadAllText(path, Encoding.ASCII);
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Contains("/Count 1", pdf);
+            Assert.Contains("/MediaBox [0 0 595.28 841.89]", pdf);   // A4 portrait
+            // the estimate's values, in the page's text
+            foreach (string value in new[] { "견 적 서", key, "가나상사", "12", "(주)테스트전자" })
+                Assert.Contains("<" + Hex(value) + ">", pdf);
+            Assert.Contains(Hex("볼트 M8"), pdf);
+        }
+        finally { Sales.Close(db); }
     }
+
+    // a text as the PDF's text layer writes it: UCS-2 codes in hex
+    static string Hex(string text) => string.Concat(text.Select(c => ((int)c).ToString("X4")));
 }

@@ -42,9 +42,14 @@ namespace Tests
                     else if (owner is FileDialog fd)
                     {
                         ((Control)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(fd)).Text = (string)queue.Dequeue();
-                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty });
+                        // posted, so that the dialogs it opens in turn are answered too
+                        f.BeginInvoke((MethodInvoker)(() => typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty })));
                     }
-                    else ((Action<Form>)queue.Dequeue())(f);
+                    else
+                    {
+                        var answer = (Action<Form>)queue.Dequeue();
+                        f.BeginInvoke((MethodInvoker)(() => answer(f)));
+                    }
                 }
             };
             timer.Start();

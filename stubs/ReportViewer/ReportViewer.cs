@@ -4,7 +4,8 @@
 // page from what it is given (the report parameters and the rows of every data set, as text) with
 // System.Drawing, at the page size and margins the DeviceInfo XML asks for:
 //   "Image" -> the page as JPG/JPEG/PNG/BMP/GIF/TIFF bytes (DeviceInfo OutputFormat, default PNG)
-//   "PDF"   -> a one-page PDF whose page is that drawing embedded as a JPEG image
+//   "PDF"   -> a one-page PDF whose page is that drawing embedded as a JPEG image, with its texts
+//              laid over it as invisible (searchable) text
 // Text that does not fit on one page is cut off (callers already split long documents into one viewer
 // per page). The viewer is headless (callers never put it on a form).
 using System;
@@ -144,11 +145,12 @@ namespace Microsoft.Reporting.WinForms
 
             if (string.Equals(format, "PDF", StringComparison.OrdinalIgnoreCase))
             {
-                using (Bitmap page = DrawPage(setup, 150f))
+                List<TextRun> runs = new List<TextRun>();
+                using (Bitmap page = DrawPage(setup, 150f, runs))
                 {
                     mimeType = "application/pdf";
                     fileNameExtension = "pdf";
-                    return PdfWriter.OnePageJpeg(page, setup.PageWidthMm, setup.PageHeightMm);
+                    return PdfWriter.OnePage(page, runs, setup.PageWidthMm, setup.PageHeightMm);
                 }
             }
             if (string.Equals(format, "Image", StringComparison.OrdinalIgnoreCase))
@@ -166,7 +168,7 @@ namespace Microsoft.Reporting.WinForms
                     case "PNG": imageFormat = ImageFormat.Png; mimeType = "image/png"; fileNameExtension = "png"; break;
                     default: throw new NotSupportedException("Image OutputFormat not supported: " + setup.OutputFormat);
                 }
-                using (Bitmap page = DrawPage(setup, setup.Dpi))
+                using (Bitmap page = DrawPage(setup, setup.Dpi, null))
                 using (MemoryStream ms = new MemoryStream())
                 {
                     page.Save(ms, imageFormat);
@@ -178,7 +180,8 @@ namespace Microsoft.Reporting.WinForms
 
         // Draws the page: the parameters as "name: value" lines, then each data set as a table of its
         // columns and rows. Sizes are in millimetres on the page, scaled to the given resolution.
-        internal Bitmap DrawPage(PageSetup setup, float dpi)
+        // runs, when given, receives each text drawn with its place (mm from the page's top left).
+        internal Bitmap DrawPage(PageSetup setup, float dpi, List<TextRun> runs)
         {
             float pxPerMm = dpi / 25.4f;
             int w = Math.Max(1, (int)Math.Round(setup.PageWidthMm * pxPerMm));
@@ -210,7 +213,7 @@ namespace Microsoft.Reporting.WinForms
                     string name = string.IsNullOrEmpty(ReportPath) ? "" : Path.GetFileNameWithoutExtension(ReportPath);
                     if (name.Length > 0)
                     {
-                        g.DrawString(name, title, Brushes.Black, new RectangleF(area.Left, y, area.Width, title.Height), clip);
+                        DrawText(g, runs, name, title, Brushes.Black, new RectangleF(area.Left, y, area.Width, title.Height), clip);
                         y += title.GetHeight(g) + 2f;
                     }
 
@@ -241,8 +244,8 @@ namespace Microsoft.Reporting.WinForms
                         if (y + lh > area.Bottom) return bmp;
                         string value = string.Join(", ", p.Values.ToArray());
                         float valueW = area.Width - labelW - (y < imageY ? imageW + 1f : 0f);
-                        g.DrawString(p.Name, head, Brushes.DimGray, new RectangleF(area.Left, y, labelW, lh), clip);
-                        g.DrawString(value, body, Brushes.Black, new RectangleF(area.Left + labelW, y, valueW, lh), clip);
+                        DrawText(g, runs, p.Name, head, Brushes.DimGray, new RectangleF(area.Left, y, labelW, lh), clip);
+                        DrawText(g, runs, value, body, Brushes.Black, new RectangleF(area.Left + labelW, y, valueW, lh), clip);
                         y += lh;
                     }
                     y = Math.Max(y, imageY);
@@ -252,14 +255,14 @@ namespace Microsoft.Reporting.WinForms
                         DataTable dt = AsTable(ds.Value);
                         y += 2f;
                         if (y + lh > area.Bottom) return bmp;
-                        g.DrawString(ds.Name ?? "", head, Brushes.Black, new RectangleF(area.Left, y, area.Width, lh), clip);
+                        DrawText(g, runs, ds.Name ?? "", head, Brushes.Black, new RectangleF(area.Left, y, area.Width, lh), clip);
                         y += lh;
                         if (dt == null || dt.Columns.Count == 0) continue;
 
                         float colW = area.Width / dt.Columns.Count;
                         if (y + lh > area.Bottom) return bmp;
                         for (int c = 0; c < dt.Columns.Count; c++)
-                            g.DrawString(dt.Columns[c].ColumnName, head, Brushes.Black,
+                            DrawText(g, runs, dt.Columns[c].ColumnName, head, Brushes.Black,
                                 new RectangleF(area.Left + c * colW, y, colW - 0.5f, lh), clip);
                         y += lh;
                         g.DrawLine(line, area.Left, y, area.Right, y);
@@ -268,7 +271,7 @@ namespace Microsoft.Reporting.WinForms
                             if (r.RowState == DataRowState.Deleted) continue;
                             if (y + lh > area.Bottom) return bmp;
                             for (int c = 0; c < dt.Columns.Count; c++)
-                                g.DrawString(Convert.ToString(r[c], CultureInfo.CurrentCulture), body, Brushes.Black,
+                                DrawText(g, runs, Convert.ToString(r[c], CultureInfo.CurrentCulture), body, Brushes.Black,
                                     new RectangleF(area.Left + c * colW, y, colW - 0.5f, lh), clip);
                             y += lh;
                         }
@@ -277,6 +280,13 @@ namespace Microsoft.Reporting.WinForms
                 }
             }
             return bmp;
+        }
+
+        private static void DrawText(Graphics g, List<TextRun> runs, string text, Font font, Brush brush, RectangleF r, StringFormat format)
+        {
+            g.DrawString(text, font, brush, r, format);
+            if (runs != null && !string.IsNullOrEmpty(text))
+                runs.Add(new TextRun { Text = text.Replace('\n', ' '), X = r.X, Y = r.Y, Size = font.Size });
         }
 
         // The path of an existing local file named by a file:// URL, or null.
@@ -295,6 +305,12 @@ namespace Microsoft.Reporting.WinForms
             if (value is DataSet && ((DataSet)value).Tables.Count > 0) return ((DataSet)value).Tables[0];
             return null;
         }
+    }
+
+    internal sealed class TextRun
+    {
+        public string Text;
+        public float X, Y, Size;   // mm
     }
 
     // The DeviceInfo settings the renderer uses. Lengths accept mm, cm and in (a bare number is inches,
@@ -363,10 +379,13 @@ namespace Microsoft.Reporting.WinForms
         }
     }
 
-    // Writes a minimal PDF 1.4 file: one page of the given size holding one JPEG image that fills it.
+    // Writes a minimal PDF 1.4 file: one page of the given size holding the drawing as one JPEG image
+    // that fills it, and over it the same texts as invisible text (render mode 3), so that the PDF's text
+    // can be searched and copied. The text uses the standard Korean CID font HYGoThic-Medium (not
+    // embedded) with the UniKS-UCS2-H encoding (UCS-2 codes), and a ToUnicode map for extraction.
     internal static class PdfWriter
     {
-        public static byte[] OnePageJpeg(Bitmap page, float widthMm, float heightMm)
+        public static byte[] OnePage(Bitmap page, List<TextRun> runs, float widthMm, float heightMm)
         {
             byte[] jpeg;
             using (MemoryStream js = new MemoryStream())
@@ -380,31 +399,65 @@ namespace Microsoft.Reporting.WinForms
                 jpeg = js.ToArray();
             }
 
-            string w = (widthMm * 72f / 25.4f).ToString("0.##", CultureInfo.InvariantCulture);
-            string h = (heightMm * 72f / 25.4f).ToString("0.##", CultureInfo.InvariantCulture);
-            string content = "q " + w + " 0 0 " + h + " 0 0 cm /Im0 Do Q\n";
+            float ptPerMm = 72f / 25.4f;
+            string w = Num(widthMm * ptPerMm), h = Num(heightMm * ptPerMm);
+            StringBuilder content = new StringBuilder();
+            content.Append("q ").Append(w).Append(" 0 0 ").Append(h).Append(" 0 0 cm /Im0 Do Q\n");
+            if (runs.Count > 0)
+            {
+                content.Append("BT 3 Tr\n");
+                foreach (TextRun r in runs)
+                {
+                    content.Append("/F1 ").Append(Num(r.Size * ptPerMm)).Append(" Tf 1 0 0 1 ")
+                           .Append(Num(r.X * ptPerMm)).Append(' ').Append(Num((heightMm - r.Y - r.Size) * ptPerMm)).Append(" Tm <");
+                    foreach (char c in r.Text) content.Append(((int)c).ToString("X4"));
+                    content.Append("> Tj\n");
+                }
+                content.Append("ET\n");
+            }
+
+            StringBuilder toUnicode = new StringBuilder();
+            toUnicode.Append("/CIDInit /ProcSet findresource begin 12 dict begin begincmap\n")
+                     .Append("/CIDSystemInfo << /Registry (Adobe) /Ordering (UCS) /Supplement 0 >> def\n")
+                     .Append("/CMapName /Adobe-Identity-UCS def /CMapType 2 def\n")
+                     .Append("1 begincodespacerange <0000> <FFFF> endcodespacerange\n");
+            for (int block = 0; block < 256; block += 100)
+            {
+                int n = Math.Min(100, 256 - block);
+                toUnicode.Append(n).Append(" beginbfrange\n");
+                for (int hi = block; hi < block + n; hi++)
+                    toUnicode.Append('<').Append((hi << 8).ToString("X4")).Append("> <").Append(((hi << 8) | 0xFF).ToString("X4"))
+                             .Append("> <").Append((hi << 8).ToString("X4")).Append(">\n");
+                toUnicode.Append("endbfrange\n");
+            }
+            toUnicode.Append("endcmap CMapName currentdict /CMap defineresource pop end end\n");
 
             MemoryStream ms = new MemoryStream();
             List<long> offsets = new List<long>();
-            Action<string> write = s => { byte[] b = Encoding.ASCII.GetBytes(s); ms.Write(b, 0, b.Length); };
+            Action<string> write = str => { byte[] b = Encoding.ASCII.GetBytes(str); ms.Write(b, 0, b.Length); };
+            Action<string> obj = body => { offsets.Add(ms.Position); write(offsets.Count + " 0 obj\n" + body + "\nendobj\n"); };
+            Action<string> stream = text => obj("<< /Length " + Encoding.ASCII.GetByteCount(text) + " >>\nstream\n" + text + "endstream");
 
             write("%PDF-1.4\n");
             ms.Write(new byte[] { 0x25, 0xE2, 0xE3, 0xCF, 0xD3, 0x0A }, 0, 6);
 
-            offsets.Add(ms.Position);
-            write("1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj\n");
-            offsets.Add(ms.Position);
-            write("2 0 obj\n<< /Type /Pages /Kids [3 0 R] /Count 1 >>\nendobj\n");
-            offsets.Add(ms.Position);
-            write("3 0 obj\n<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + w + " " + h + "] " +
-                  "/Resources << /XObject << /Im0 4 0 R >> >> /Contents 5 0 R >>\nendobj\n");
-            offsets.Add(ms.Position);
+            obj("<< /Type /Catalog /Pages 2 0 R >>");                                                     // 1
+            obj("<< /Type /Pages /Kids [3 0 R] /Count 1 >>");                                             // 2
+            obj("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + w + " " + h + "] " +                      // 3
+                "/Resources << /XObject << /Im0 4 0 R >> /Font << /F1 6 0 R >> >> /Contents 5 0 R >>");
+            offsets.Add(ms.Position);                                                                     // 4
             write("4 0 obj\n<< /Type /XObject /Subtype /Image /Width " + page.Width + " /Height " + page.Height +
                   " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpeg.Length + " >>\nstream\n");
             ms.Write(jpeg, 0, jpeg.Length);
             write("\nendstream\nendobj\n");
-            offsets.Add(ms.Position);
-            write("5 0 obj\n<< /Length " + Encoding.ASCII.GetByteCount(content) + " >>\nstream\n" + content + "endstream\nendobj\n");
+            stream(content.ToString());                                                                   // 5
+            obj("<< /Type /Font /Subtype /Type0 /BaseFont /HYGoThic-Medium /Encoding /UniKS-UCS2-H " +    // 6
+                "/DescendantFonts [7 0 R] /ToUnicode 9 0 R >>");
+            obj("<< /Type /Font /Subtype /CIDFontType0 /BaseFont /HYGoThic-Medium " +                     // 7
+                "/CIDSystemInfo << /Registry (Adobe) /Ordering (Korea1) /Supplement 1 >> /FontDescriptor 8 0 R /DW 1000 >>");
+            obj("<< /Type /FontDescriptor /FontName /HYGoThic-Medium /Flags 6 /FontBBox [-6 -145 1003 880] " + // 8
+                "/ItalicAngle 0 /Ascent 880 /Descent -120 /CapHeight 880 /StemV 93 >>");
+            stream(toUnicode.ToString());                                                                 // 9
 
             long xref = ms.Position;
             StringBuilder sb = new StringBuilder();
@@ -414,6 +467,11 @@ namespace Microsoft.Reporting.WinForms
             sb.Append("trailer\n<< /Size ").Append(offsets.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
             write(sb.ToString());
             return ms.ToArray();
+        }
+
+        private static string Num(float f)
+        {
+            return f.ToString("0.##", CultureInfo.InvariantCulture);
         }
     }
 }

@@ -74,7 +74,6 @@ namespace ralroLin
             this.bt_delete.TabIndex = 7;
             this.bt_delete.Text = "초기화";
             this.bt_delete.UseVisualStyleBackColor = true;
-            this.bt_delete.Visible = false;
             this.bt_delete.Click += new System.EventHandler(this.zbt_delete_Click);
             // 
             // bt_ok
@@ -396,7 +395,6 @@ namespace ralroLin
             this.bt_export.TabIndex = 82;
             this.bt_export.Text = "내보내기";
             this.bt_export.UseVisualStyleBackColor = true;
-            this.bt_export.Visible = false;
             this.bt_export.Click += new System.EventHandler(this.zbt_export_Click);
             // 
             // bt_import

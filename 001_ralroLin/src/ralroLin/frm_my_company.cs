@@ -110,8 +110,8 @@ namespace ralroLin
             // The group list has to be bound before the saved group is set below, because a
             // DropDownList combo only takes text that matches one of its items.
             zzDB.Load_Compnay_Group();
-            cb_company_type_group.DataSource = zzData.dt_company_group;
             cb_company_type_group.DisplayMember = "name";
+            cb_company_type_group.DataSource = zzData.dt_company_group;
 
             if (first_join)
             {
