@@ -13,7 +13,7 @@ public static class TestDb
 
     public static void Open(string dbName)
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        string dir = Path.GetDirectoryName(typeof(TestDb).Assembly.Location);
         while (!File.Exists(Path.Combine(dir, "001_ralroLin/db/ertech_erp.sql"))) dir = Path.GetDirectoryName(dir);
         string schema = File.ReadAllText(Path.Combine(dir, "001_ralroLin/db/ertech_erp.sql"));
 
@@ -31,6 +31,7 @@ public static class TestDb
     public static void Drop(string dbName)
     {
         Lib.zMARIADB.close();
+        MySqlConnection.ClearAllPools();    // no pooled connection stays in the dropped database
         Run($"DROP DATABASE IF EXISTS `{dbName}`;");
     }
 

@@ -25,6 +25,7 @@ namespace ralroLin
         };
 
         MenuStrip menu = new MenuStrip();
+        static readonly MethodInfo on_enter = typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public frmMain()
         {
@@ -35,6 +36,13 @@ namespace ralroLin
 
             zzGlobal.tabcontrol = new Manina.Windows.Forms.TabControl();
             zzGlobal.tabcontrol.Dock = DockStyle.Fill;
+            // mono raises no Enter for a form inside a tab; raise it when its tab is selected, as focus
+            // moving into the screen does on Windows, so that the screen reloads (frm_Enter)
+            zzGlobal.tabcontrol.PageChanged += (s, e) =>
+            {
+                Tab tab = zzGlobal.tabcontrol.SelectedTab;
+                if (tab != null && tab.Controls.Count > 0) on_enter.Invoke(tab.Controls[0], new object[] { EventArgs.Empty });
+            };
             Controls.Add(zzGlobal.tabcontrol);
 
             foreach (string[] group in menu_list)

@@ -114,7 +114,7 @@ namespace ralroLin
             bt_update.Enabled = value;
             bt_etc.Enabled = value;
             
-            bt_export_list.Visible = bt_import.Visible = !value;
+            bt_export_list.Visible = bt_export.Visible = bt_import.Visible = !value;
 
             lb_modify_mode.Visible = value;
 
