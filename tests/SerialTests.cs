@@ -147,6 +147,8 @@ public class SerialTests : IDisposable
         Svc.Menu<frm_invoice>("invoice");
         Svc.Ship($"TS{day}-0002", "2025/03/02-1", "C001");
         Svc.Menu<frm_serial>("serial");
+        Svc.Get<zTEXTBOX>(frm, "ztb_search").Focus();   // the user clicks into the screen
+        Ui.Pump(100);
         row = zzData.dt_serial[0].Rows.Cast<DataRow>().Single();
         Assert.Equal(new[] { "3", "2", "1" }, new[] { row["temp1"], row["temp2"], row["temp3"] });
     }

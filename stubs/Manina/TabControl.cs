@@ -25,9 +25,7 @@ namespace Manina.Windows.Forms
         public TabControl()
         {
             Tabs = new TabCollection(this);
-            page.Dock = DockStyle.Fill;
             Controls.Add(page);
-            Padding = new Padding(0, strip_height, 0, 0);
             DoubleBuffered = true;
         }
 
@@ -60,6 +58,12 @@ namespace Manina.Windows.Forms
         int header_width(Tab t)
         {
             return TextRenderer.MeasureText(t.Text, Font).Width + 24;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            page.SetBounds(0, strip_height, Width, Math.Max(0, Height - strip_height));
         }
 
         protected override void OnPaint(PaintEventArgs e)

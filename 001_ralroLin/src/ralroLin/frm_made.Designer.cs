@@ -138,7 +138,6 @@ namespace ralroLin
             this.tabControl_Items.Font = new System.Drawing.Font("맑은 고딕", 10.5F, System.Drawing.FontStyle.Bold);
             this.tabControl_Items.Location = new System.Drawing.Point(10, 56);
             this.tabControl_Items.Name = "tabControl_Items";
-            this.tabControl_Items.SelectedIndex = 0;
             this.tabControl_Items.Size = new System.Drawing.Size(975, 314);
             this.tabControl_Items.TabIndex = 3;
             this.tabControl_Items.SelectedIndexChanged += new System.EventHandler(this.tabControl_Items_SelectedIndexChanged);
@@ -607,7 +606,6 @@ namespace ralroLin
             this.tabControl.Font = new System.Drawing.Font("맑은 고딕", 10.5F, System.Drawing.FontStyle.Bold);
             this.tabControl.Location = new System.Drawing.Point(10, 56);
             this.tabControl.Name = "tabControl";
-            this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(975, 362);
             this.tabControl.TabIndex = 6;
             this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
