@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Lib;
+using MySql.Data.MySqlClient;
 using ralroLin;
 using Tests;
 using Xunit;
@@ -52,8 +53,18 @@ public class AnalysisTests : IDisposable
     static void Movement(string mode, string date, string customer, string item, int quantity, int price)
     {
         int sign = mode == "1" ? -1 : 1;
-        zMARIADB.cmd(string.Format("INSERT INTO t_warehousing VALUES (NULL,'{1}','{0}','{2}','','{3}','','','','','EA','{4}','{5}','{6}','','관리자','{7}','{1}-1','{1}','','');",
-            mode, date, customer, item, zX_TO_X.chipher(quantity * sign), price, zX_TO_X.chipher((double)(quantity * price * sign), 2), mode == "1" ? "invoice" : "order_purchase"));
+        var cmd = new MySqlCommand("INSERT INTO t_warehousing VALUES (NULL,@date,@mode,@customer,'',@item,'','','','','EA',@quantity,@price,@sum,'','관리자',@sheet_mode,@sheet,@date,'','');",
+            zMARIADB.database_conn);
+        cmd.Parameters.AddWithValue("@date", date);
+        cmd.Parameters.AddWithValue("@mode", mode);
+        cmd.Parameters.AddWithValue("@customer", customer);
+        cmd.Parameters.AddWithValue("@item", item);
+        cmd.Parameters.AddWithValue("@quantity", zX_TO_X.chipher(quantity * sign));
+        cmd.Parameters.AddWithValue("@price", price.ToString());
+        cmd.Parameters.AddWithValue("@sum", zX_TO_X.chipher((double)(quantity * price * sign), 2));
+        cmd.Parameters.AddWithValue("@sheet_mode", mode == "1" ? "invoice" : "order_purchase");
+        cmd.Parameters.AddWithValue("@sheet", date + "-1");
+        cmd.ExecuteNonQuery();
     }
 
     static string[] Rows(DataTable dt, params string[] columns) =>

@@ -62,6 +62,23 @@ namespace Tests
         static void click(Form frm, string handler, object sender = null) => frm.GetType().GetMethod(handler, any).Invoke(frm, new object[] { sender, EventArgs.Empty });
         static void key(Form frm, Keys keys) => frm.GetType().GetMethod("ProcessCmdKey", any).Invoke(frm, new object[] { new Message(), keys });
 
+        // opens a modal form and runs the steps in it once shown, then closes it if they did not; the dialogs
+        // the steps open are answered with the answers by the same Ui.Answer, which returns all messages
+        // shown. A failed step is thrown again after the form has returned (one left open would hang the run).
+        static string[] dialog(Action open, Action<Form> steps, params object[] answers)
+        {
+            Exception failure = null;
+            string[] shown = Ui.Answer(open, new object[] { (Action<Form>)(f =>
+            {
+                Ui.Pump(100);
+                try { steps(f); }
+                catch (Exception e) { failure = e; }
+                if (f.Visible) f.Close();
+            }) }.Concat(answers).ToArray()).ToArray();
+            if (failure != null) throw failure;
+            return shown;
+        }
+
         static string[] login_as(frmLogin login, string id, string pw)
         {
             get<zTEXTBOX>(login, "ztb_id").T = id;
@@ -120,14 +137,13 @@ namespace Tests
             try
             {
                 frmLogin login = start(db);
-                Ui.Answer(() => click(login, "bt_db_setting_Click"), (Action<Form>)(f =>
+                dialog(() => click(login, "bt_db_setting_Click"), f =>
                 {
-                    Ui.Pump(100);
                     Assert.Equal("root", get<zTEXTBOX>(f, "ztb_id").T);
                     get<zTEXTBOX>(f, "ztb_id").T = user;
                     get<zTEXTBOX>(f, "ztb_pw").T = "pw_login";
                     click(f, "bt_save_Click");
-                }));
+                });
                 login.Close();
 
                 start(db);
@@ -224,24 +240,24 @@ namespace Tests
 
             ToolStripItem company = zzFormControls.form_main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "기초정보")
                 .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "회사정보");
-            string[] shown = null;
-            Ui.Answer(() => company.PerformClick(), (Action<Form>)(f =>
+            string[] shown = dialog(() => company.PerformClick(), f =>
             {
-                Ui.Pump(100);
                 Assert.Equal(new[] { "제조업", "전자부품", "테스트상사" },
                              new[] { get<ComboBox>(f, "cb_company_type_group").Text, get<ComboBox>(f, "cb_company_type").Text, get<zTEXTBOX>(f, "ztb_name").T });
 
                 get<zTEXTBOX>(f, "ztb_name").T = "";
-                Assert.Equal(new[] { "사업자명을 입렵하세요!" }, Ui.Answer(() => click(f, "zbt_ok_Click")));
+                click(f, "zbt_ok_Click");
+                Assert.True(f.Visible);
                 get<zTEXTBOX>(f, "ztb_name").T = "새이름상사";
                 get<zTEXTBOX>(f, "ztb_serial").T = "XY";
 
-                Ui.Answer(() => click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img1_load")), Path.Combine(dir, "logo_in.png"));
-                Ui.Answer(() => click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img2_load")), Path.Combine(dir, "seal_in.png"));
-                shown = Ui.Answer(() => click(f, "zbt_ok_Click")).ToArray();
-            }));
+                click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img1_load"));
+                click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img2_load"));
+                click(f, "zbt_ok_Click");
+                Assert.False(f.Visible);
+            }, Path.Combine(dir, "logo_in.png"), Path.Combine(dir, "seal_in.png"));
 
-            Assert.Equal(new[] { "저장!" }, shown);
+            Assert.Equal(new[] { "사업자명을 입렵하세요!", "저장!" }, shown);
             zMARIADB.cmd_read("SELECT company_type, name FROM t_my_company WHERE pkey='0';");
             Assert.Equal(new object[] { "전자부품", "새이름상사" }, zMARIADB.dt.Rows[0].ItemArray);
             zMARIADB.cmd_read("SELECT v1 FROM z_config WHERE pkey='0';");

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Lib;
+using MySql.Data.MySqlClient;
 using ralroLin;
 using Tests;
 using Xunit;
@@ -51,11 +52,12 @@ public class PurchaseTests : IDisposable
     static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, any).Invoke(o, args);
     static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, any).GetValue(o);
 
-    static string Scalar(string sql)
+    // a value read back for the order key @key
+    static string Scalar(string sql, string key = "")
     {
-        zMARIADB.command = sql;
-        zMARIADB.cmd_read();
-        return zMARIADB.dt.Rows.Count == 0 ? null : zMARIADB.dt.Rows[0][0].ToString();
+        var cmd = new MySqlCommand(sql, zMARIADB.database_conn);
+        cmd.Parameters.AddWithValue("@key", key);
+        return Convert.ToString(cmd.ExecuteScalar());
     }
 
     static Form Open(string key)
@@ -110,10 +112,10 @@ public class PurchaseTests : IDisposable
         string key = DateTime.Now.ToString("yyyy/MM/dd") + "-1";
         Assert.Equal($"'{key}' 등록!", NewOrder(po, true, "10", "4"));
 
-        Assert.Equal("'저항 10k' 외 1건|C001|2,000|OK|", Scalar($"SELECT CONCAT_WS('|',name,customers_pkey,price,total_quantity,doc_mode) FROM t_order_purchase WHERE pkey='{key}';"));
+        Assert.Equal("'저항 10k' 외 1건|C001|2,000|OK|", Scalar("SELECT CONCAT_WS('|',name,customers_pkey,price,total_quantity,doc_mode) FROM t_order_purchase WHERE pkey=@key;", key));
         Assert.Equal("10,4", Scalar("SELECT GROUP_CONCAT(quantity_ok ORDER BY idx) FROM t_order_purchase_list;"));
         Assert.Equal("0|I001|10|1,000|order_purchase,0|I002|4|1,000|order_purchase",
-            Scalar($"SELECT GROUP_CONCAT(CONCAT_WS('|',pkey_mode,items_pkey,quantity,`sum`,pkey_sheet_mode) ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet='{key}';"));
+            Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|',pkey_mode,items_pkey,quantity,`sum`,pkey_sheet_mode) ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet=@key;", key));
         Assert.Equal("60,4", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY pkey) FROM t_items;"));
         // the list shows it on the purchase order tab
         Assert.Equal(key, zzData.dt_order_purchase[1].Rows[0]["pkey"]);
@@ -133,8 +135,8 @@ public class PurchaseTests : IDisposable
         tax.Value = new DateTime(2025, 3, 10);
         Assert.Equal(new[] { $"'{key}' 저장!" }, Ui.Answer(() => Call(po, "zbt_ok_Click", null, null)));
 
-        Assert.Equal("2025-03-10||", Scalar($"SELECT CONCAT_WS('|',tax_date,payment_date,total_quantity) FROM t_order_purchase WHERE pkey='{key}';"));
-        Assert.Equal("10,2", Scalar($"SELECT GROUP_CONCAT(quantity ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet='{key}';"));
+        Assert.Equal("2025-03-10||", Scalar("SELECT CONCAT_WS('|',tax_date,payment_date,total_quantity) FROM t_order_purchase WHERE pkey=@key;", key));
+        Assert.Equal("10,2", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet=@key;", key));
         Assert.Equal("60,2", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY pkey) FROM t_items;"));
     }
 
@@ -151,7 +153,7 @@ public class PurchaseTests : IDisposable
         Call(po, "zbt_completion_Click", null, null);
         Ui.Answer(() => Call(po, "zbt_ok_Click", null, null));
 
-        Assert.Equal("OK", Scalar($"SELECT total_quantity FROM t_order_purchase WHERE pkey='{key}';"));
+        Assert.Equal("OK", Scalar("SELECT total_quantity FROM t_order_purchase WHERE pkey=@key;", key));
         Assert.Equal("10,4", Scalar("SELECT GROUP_CONCAT(quantity_ok ORDER BY idx) FROM t_order_purchase_list;"));
         Assert.Equal("60,4", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY pkey) FROM t_items;"));
     }
@@ -191,9 +193,9 @@ public class PurchaseTests : IDisposable
         TypeInto(fdl1, 1, "quantity_ok", "5");
         Assert.Equal(new[] { $"'{key}' 저장!" }, Ui.Answer(() => Call(input, "zbt_ok_Click", null, null)));
 
-        Assert.Equal("15,5", Scalar($"SELECT GROUP_CONCAT(quantity ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet='{key}';"));
+        Assert.Equal("15,5", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY items_pkey) FROM t_warehousing WHERE pkey_sheet=@key;", key));
         Assert.Equal("65,5", Scalar("SELECT GROUP_CONCAT(quantity ORDER BY pkey) FROM t_items;"));
-        Assert.Equal("", Scalar($"SELECT total_quantity FROM t_order_purchase WHERE pkey='{key}';"));
+        Assert.Equal("", Scalar("SELECT total_quantity FROM t_order_purchase WHERE pkey=@key;", key));
     }
 
     [Fact]

@@ -19,7 +19,9 @@ static class Svc
     const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
     static frmMain main;
 
-    public static T Open<T>(string db, string key) where T : Form
+    /// <summary>A fresh database, the session, the main window, then the screen from the menu;
+    /// seed (e.g. serials shipped on an invoice) runs before the screen first loads.</summary>
+    public static T Open<T>(string db, string key, Action seed = null) where T : Form
     {
         TestDb.Open(db);
         zMARIADB.cmd("INSERT INTO t_my_company VALUES ('0','제조업','전자부품','','(주)테스트전자','123-45-67890','홍길동','True','제조','전자부품','서울시 강남구 1','02-123-4567','','me@example.com','20250101000000');");
@@ -33,6 +35,7 @@ static class Svc
         zMARIADB.cmd_read("SELECT * FROM t_staff WHERE name='관리자';");
         zzGlobal.dr_user = zMARIADB.dt.Rows[0];
         zzDB.Load_My_Company();
+        seed?.Invoke();
 
         main = new frmMain();
         main.Show();
@@ -72,6 +75,22 @@ static class Svc
         Call(f, "ztb_Text_Find", Get<zTEXTBOX>(f, box));
     }
 
+    /// <summary>A click on a cell of a list, the text typed into its editor, Enter.</summary>
+    public static void EditCell(FastDataListView dlv, int row, string column, string text)
+    {
+        System.Drawing.Rectangle b = dlv.GetItem(row).Bounds;
+        int x = b.X;
+        foreach (ColumnHeader c in dlv.Columns.Cast<ColumnHeader>().OrderBy(c => c.DisplayIndex))
+        {
+            if (((OLVColumn)c).Name == column) break;
+            x += c.Width;
+        }
+        typeof(Control).GetMethod("OnMouseClick", any).Invoke(dlv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x + 3, b.Y + 3, 0) });
+        TextBox editor = dlv.Controls.OfType<TextBox>().Single();
+        editor.Text = text;
+        typeof(Control).GetMethod("OnKeyDown", any).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
+    }
+
     public static DataTable Rows(string sql)
     {
         zMARIADB.cmd_read(sql);
@@ -93,7 +112,7 @@ public class SerialTests : IDisposable
     const string db = "test_svc_serial";
     readonly frm_serial frm;
     readonly FastDataListView fdl1;
-    static readonly string day = DateTime.Now.ToString("yyMMdd");
+    static readonly string day = DateTime.Now.ToString("yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
     public SerialTests()
     {

@@ -287,6 +287,7 @@ namespace ralroLin
 
             lb_all_price.Text = "총계: 0원";
 
+            imgbox1.Image = imgbox2.Image = imgbox3.Image = imgbox4.Image = imgbox5.Image = imgbox6.Image = null;
             thumbnail1 = null;
             thumbnail2 = null;
             thumbnail3 = null;

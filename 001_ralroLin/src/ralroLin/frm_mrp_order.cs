@@ -52,6 +52,8 @@ public class frm_mrp_order : Form
 
     private void frm_Shown(object sender, EventArgs e) // std
     {
+        foreach (DataRow dr in zzData.dt_mrp_order.Rows) // 금액은 발주량 기준 (dlv_CellEditFinished 와 같이)
+            dr["total_price"] = zX_TO_X.chipher(zX_TO_X.string_to_int32(dr["order_quantity"]) * zX_TO_X.string_to_double(dr["price"]), 2);
         fdl.DataSource= zzData.dt_mrp_order; // 자원 key 명 확인
         dlv_Init(fdl); // 자원 key 명 확인
         zbt_update_Click(null, null);
