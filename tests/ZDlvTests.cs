@@ -122,6 +122,27 @@ public class ZDlvTests : IDisposable
         Assert.Equal("4,500", dt.Rows[0]["total_price"]);
     }
 
+    [Fact]
+    public void Header_shows_again_after_rebinding_while_the_list_is_hidden()
+    {
+        Bitmap before = HeaderOnScreen();
+        // a refresh while the list is not shown (its tab not selected), as F5 or a save does it
+        dlv.Visible = false;
+        dlv.DataSource = dt.Copy();
+        dlv.Visible = true;
+        Pump(300);
+        Bitmap after = HeaderOnScreen();
+        Assert.True(Enumerable.Range(0, before.Width * before.Height)
+            .All(i => before.GetPixel(i % before.Width, i / before.Width).ToArgb() == after.GetPixel(i % before.Width, i / before.Width).ToArgb()));
+    }
+
+    Bitmap HeaderOnScreen()
+    {
+        var bmp = new Bitmap(dlv.ClientSize.Width, dlv.Items[0].Bounds.Top);
+        using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(dlv.PointToScreen(Point.Empty), Point.Empty, bmp.Size);
+        return bmp;
+    }
+
     static void Xdotool(string args)
     {
         using (var p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))

@@ -37,12 +37,8 @@ namespace Manina.Windows.Forms
                 if (value != null && !Tabs.Contains(value)) return;
                 if (selected == value) return;
                 selected = value;
-                page.Controls.Clear();
-                if (selected != null)
-                {
-                    selected.Dock = DockStyle.Fill;
-                    page.Controls.Add(selected);
-                }
+                // every tab stays in place and laid out; the selected one is shown on top
+                if (selected != null) selected.BringToFront();
                 Invalidate();
                 PageChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -95,6 +91,9 @@ namespace Manina.Windows.Forms
             protected override void InsertItem(int index, Tab item)
             {
                 base.InsertItem(index, item);
+                item.Dock = DockStyle.Fill;
+                owner.page.Controls.Add(item);
+                item.SendToBack();
                 if (owner.selected == null) owner.SelectedTab = item;
                 owner.Invalidate();
             }
@@ -103,6 +102,7 @@ namespace Manina.Windows.Forms
             {
                 Tab t = this[index];
                 base.RemoveItem(index);
+                owner.page.Controls.Remove(t);
                 if (owner.selected == t) owner.SelectedTab = Count > 0 ? this[Math.Min(index, Count - 1)] : null;
                 owner.Invalidate();
             }

@@ -332,6 +332,15 @@ namespace BrightIdeasSoftware
             if (dirty) MarkDirty();
         }
 
+        // mono's ListView lays itself out again on every change of columns or rows; done while the list is
+        // not shown, its rows' area is left stacked over the column header, which then shows blank. Laying it
+        // out again once the list is shown puts the header back on top.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) { BeginUpdate(); EndUpdate(); }
+        }
+
         /// <summary>Brings the items up to date with the bound view if it changed.</summary>
         void Sync()
         {
