@@ -37,7 +37,7 @@ public static class TestDb
 
     static void Run(string sql)
     {
-        using (var conn = new MySqlConnection($"Server=localhost;Port=3306;Uid=root;Pwd={Password};SslMode=none"))
+        using (var conn = new MySqlConnection($"Server=localhost;Port=3306;Uid=root;Pwd={Password};SslMode=none;Pooling=false"))
         {
             conn.Open();
             new MySqlCommand(sql, conn).ExecuteNonQuery();
