@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Lib;
@@ -17,36 +16,18 @@ using Xunit;
 public class AnalysisTests : IDisposable
 {
     const string db = "test_buy_analyze";
-    readonly frmMain main;
     readonly int year = DateTime.Now.Year;
 
     public AnalysisTests()
     {
-        TestDb.Open(db);
-        zMARIADB.cmd("INSERT INTO t_my_company VALUES ('0','','','','우리전자','','','False','','','','','','','test');");
-        zMARIADB.cmd("INSERT INTO t_staff (name,password,work_type,department,position,tel1,email,leave_date,allow_login) VALUES ('관리자','','','','','','','','True');");
-        zMARIADB.cmd("INSERT INTO t_customers VALUES ('C001','한빛부품','','','','','','','','False','True','');");
-        zMARIADB.cmd("INSERT INTO t_customers VALUES ('C002','대성전자','','','','','','','','True','True','');");
-        zMARIADB.cmd("INSERT INTO t_customers VALUES ('C003','미래상사','','','','','','','','True','False','');");
-        zMARIADB.cmd("INSERT INTO t_items VALUES ('I001','','저항 10k','1/4W','칩','R사','','','EA','0','100','150','','','','','','');");
-        zMARIADB.cmd("INSERT INTO t_items VALUES ('I002','','콘덴서 100uF','25V','전해','C사','','','EA','0','250','400','','','','','','');");
-        zMARIADB.command = "SELECT * FROM t_staff;";
-        zMARIADB.cmd_read();
-        zzGlobal.dr_user = zMARIADB.dr[0];
-        zzDB.Load_My_Company();
-
-        main = new frmMain();
-        main.Show();
-        Ui.Pump(200);
+        Erp.Start(db,
+            "INSERT INTO t_customers VALUES ('C001','한빛부품','','','','','','','','False','True','');",
+            "INSERT INTO t_customers VALUES ('C002','대성전자','','','','','','','','True','True','');",
+            "INSERT INTO t_customers VALUES ('C003','미래상사','','','','','','','','True','False','');",
+            "INSERT INTO t_items VALUES ('I001','','저항 10k','1/4W','칩','R사','','','EA','0','100','150','','','','','','');",
+            "INSERT INTO t_items VALUES ('I002','','콘덴서 100uF','25V','전해','C사','','','EA','0','250','400','','','','','','');");
     }
-
-    public void Dispose()
-    {
-        main.Close();
-        main.Dispose();
-        Ui.Pump(100);
-        TestDb.Drop(db);
-    }
+    public void Dispose() { Erp.Close(db); }
 
     // a stock movement line as the invoice ('1', out: quantity and sum negative) and the purchase
     // order ('0', in) write it, for a sheet of the given date
@@ -81,8 +62,7 @@ public class AnalysisTests : IDisposable
         Movement("1", (year - 1) + "-06-10", "C003", "I002", 2, 400); //    800, last year
         Movement("0", year + "-01-05", "C001", "I001", 50, 100);      // a purchase: not a sale
 
-        zzFormControls.form_main.menu_Click("sale_analyze");
-        Ui.Pump(400);
+        Form f = Erp.Menu<Form>("sale_analyze");
 
         Assert.Equal(new[] { "[전체]|1,500|5,000|0|6,500", "대성전자|1,500|2,000|0|3,500", "미래상사|0|3,000|0|3,000" },
             Rows(zzData.dt_sale_analyze[0], "name", "m1", "m2", "m3", "total"));
@@ -97,9 +77,7 @@ public class AnalysisTests : IDisposable
         Assert.Equal("1월", Headers(zzDLV.dlv_sale_analyze[0])[3]);
 
         Movement("1", year + "-03-01", "C003", "I002", 3, 400);       //  1,200 more
-        Form f = zzFormControls.form_sale_analyze;
-        Message m = new Message();
-        f.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { m, Keys.F5 });
+        Erp.Key(f, Keys.F5);
         Assert.Equal(new[] { "[전체]|1,500|5,000|1,200|7,700", "미래상사|0|3,000|1,200|4,200", "대성전자|1,500|2,000|0|3,500" },
             Rows(zzData.dt_sale_analyze[0], "name", "m1", "m2", "m3", "total"));
         Assert.Same(zzData.dt_sale_analyze[0], zzDLV.dlv_sale_analyze[0].DataSource);
@@ -114,8 +92,7 @@ public class AnalysisTests : IDisposable
         Movement("0", (year - 1) + "-09-09", "C002", "I001", 10, 100);//  1,000, last year
         Movement("1", year + "-01-15", "C002", "I001", 10, 150);      // a sale: not a purchase
 
-        zzFormControls.form_main.menu_Click("order_analyze");
-        Ui.Pump(400);
+        Erp.Menu<Form>("order_analyze");
 
         // purchases are shown as money going out, the largest first
         Assert.Equal(new[] { "[전체]|-3,000|-1,750|-4,750", "한빛부품|-3,000|-500|-3,500", "대성전자|0|-1,250|-1,250" },

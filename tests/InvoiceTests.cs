@@ -21,27 +21,26 @@ public class InvoiceTests : IDisposable
 
     public InvoiceTests()
     {
-        frm = Sales.Open<frm_invoice>(db, "invoice");
-        fdl1 = Sales.Get<FastDataListView>(frm, "fdl1");
+        frm = Erp.Open<frm_invoice>(db, "invoice", Seed.Sales);
+        fdl1 = Erp.Get<FastDataListView>(frm, "fdl1");
     }
-    public void Dispose() { Sales.Close(db); }
+    public void Dispose() { Erp.Close(db); }
 
-    List<string> Save() => Ui.Answer(() => Sales.Click(frm, "zbt_ok_Click"));
+    List<string> Save() => Ui.Answer(() => Erp.Click(frm, "zbt_ok_Click"));
 
-    static string Stock(string item) => Sales.Rows($"SELECT quantity FROM t_items WHERE pkey='{item}'").Rows[0][0].ToString();
+    static string Stock(string item) => Erp.Table($"SELECT quantity FROM t_items WHERE pkey='{item}'").Rows[0][0].ToString();
 
-    static string[] Ledger() => Sales.Rows("SELECT items_pkey, quantity, `sum`, pkey_mode, pkey_sheet_mode, pkey_sheet FROM t_warehousing ORDER BY pkey").Rows
-        .Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+    static string[] Ledger() => Erp.Rows("SELECT items_pkey, quantity, `sum`, pkey_mode, pkey_sheet_mode, pkey_sheet FROM t_warehousing ORDER BY pkey");
 
     // New; buyer; 2 x 제어기 (G001, stock 10) and 5 x 볼트 M8 (P001, stock 100); '출고처리 완료' as given
     void NewLines(bool shipped)
     {
-        Sales.Click(frm, "zbt_new_Click");
-        Sales.Customer(frm, "가나상사");
-        Sales.AddItems(frm, 0, 0, 1);
-        Sales.EditCell(fdl1, 0, "quantity", "2");
-        Sales.EditCell(fdl1, 1, "quantity", "5");
-        Sales.Get<CheckBox>(frm, "chk_completion").Checked = shipped;
+        Erp.Click(frm, "zbt_new_Click");
+        Erp.Type(frm, "ztb_customers", "가나상사");
+        Erp.AddItems(frm, 0, 0, 1);
+        Erp.EditCell(fdl1, 0, "quantity", "2");
+        Erp.EditCell(fdl1, 1, "quantity", "5");
+        Erp.Get<CheckBox>(frm, "chk_completion").Checked = shipped;
     }
 
     string Create(bool shipped)
@@ -49,26 +48,26 @@ public class InvoiceTests : IDisposable
         NewLines(shipped);
         Save();
         Ui.Pump(100);   // the list selects the new invoice again
-        return Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T;
+        return Erp.Get<zTEXTBOX>(frm, "ztb_pkey").T;
     }
 
     [Fact]
     public void Create_ships_the_items_out_of_stock_and_is_refused_without_items()
     {
-        Sales.Click(frm, "zbt_new_Click");
-        Sales.Customer(frm, "가나상사");
+        Erp.Click(frm, "zbt_new_Click");
+        Erp.Type(frm, "ztb_customers", "가나상사");
         Assert.Equal(new[] { "선택된 품목이 없습니다. 품목을 선택하세요!" }, Save());
 
-        Sales.AddItems(frm, 0, 0, 1);
-        Sales.EditCell(fdl1, 0, "quantity", "2");
-        Sales.EditCell(fdl1, 1, "quantity", "5");
-        Sales.Get<CheckBox>(frm, "chk_completion").Checked = true;
+        Erp.AddItems(frm, 0, 0, 1);
+        Erp.EditCell(fdl1, 0, "quantity", "2");
+        Erp.EditCell(fdl1, 1, "quantity", "5");
+        Erp.Get<CheckBox>(frm, "chk_completion").Checked = true;
         Assert.Equal(new[] { $"'{Today}-1' 등록!" }, Save());
 
         Assert.Equal("8", Stock("G001"));
         Assert.Equal("95", Stock("P001"));
         Assert.Equal(new[] { $"G001|-2|-160,000|1|invoice|{Today}-1", $"P001|-5|-750|1|invoice|{Today}-1" }, Ledger());
-        DataRow head = Sales.Rows("SELECT * FROM t_invoice").Rows[0];
+        DataRow head = Erp.Table("SELECT * FROM t_invoice").Rows[0];
         Assert.Equal("C001", head["customers_pkey"]);
         Assert.Equal("160,750", head["price"]);
         Assert.Equal("OK", head["total_quantity"]);
@@ -82,19 +81,18 @@ public class InvoiceTests : IDisposable
                      "'02-111-1111','박담당','010-3333-4444','park@ganada.kr','부산시 1','30일','현금','본사','','243,200','False','','관리자','010-1111-2222','','','','','OK');");
         zMARIADB.cmd("INSERT INTO t_estimate_list VALUES (NULL,'2025/03/04-1',0,'G001','제어기','CTL-100','완제품','테스트전자','SET','3','3','80,000','240,000','')," +
                      "(NULL,'2025/03/04-1',1,'P002','너트 M8','M8','부품B','대한볼트','EA','40','40','80','3,200','');");
-        Sales.Click(frm, "frm_Enter_Tick");   // the screen is entered again
-        Sales.Get<TabControl>(frm, "tabControl").SelectedIndex = 1;
+        Erp.Click(frm, "frm_Enter_Tick");   // the screen is entered again
+        Erp.Get<TabControl>(frm, "tabControl").SelectedIndex = 1;
         Ui.Pump(50);
-        Sales.SelectDocs(frm, 0);
+        Erp.Pick(frm.dlv_sel, 0);
 
-        Sales.Click(frm, "zbt_invoice_Click");
-        Assert.Equal("가나상사", Sales.Get<zTEXTBOX>(frm, "ztb_customers").T);
-        Sales.Get<CheckBox>(frm, "chk_completion").Checked = true;
+        Erp.Click(frm, "zbt_invoice_Click");
+        Assert.Equal("가나상사", Erp.Get<zTEXTBOX>(frm, "ztb_customers").T);
+        Erp.Get<CheckBox>(frm, "chk_completion").Checked = true;
         Assert.Equal(new[] { $"'{Today}-1' 등록!" }, Save());
 
-        Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Sales.Rows("SELECT completion_date FROM t_estimate").Rows[0][0]);
-        Assert.Equal(new[] { "G001|3|3|240,000", "P002|40|40|3,200" }, Sales.Rows("SELECT items_pkey, quantity, quantity_ok, total_price FROM t_invoice_list ORDER BY idx").Rows
-            .Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Erp.Table("SELECT completion_date FROM t_estimate").Rows[0][0]);
+        Assert.Equal(new[] { "G001|3|3|240,000", "P002|40|40|3,200" }, Erp.Rows("SELECT items_pkey, quantity, quantity_ok, total_price FROM t_invoice_list ORDER BY idx"));
         Assert.Equal("7", Stock("G001"));
         Assert.Equal(0, zzData.dt_invoice[1].Rows.Count);
     }
@@ -104,15 +102,15 @@ public class InvoiceTests : IDisposable
     {
         string key = Create(false);
         Assert.Equal("10", Stock("G001"));
-        Assert.Equal("", Sales.Rows("SELECT total_quantity FROM t_invoice").Rows[0][0]);
+        Assert.Equal("", Erp.Table("SELECT total_quantity FROM t_invoice").Rows[0][0]);
 
-        Sales.SelectDocs(frm, 0);
-        Sales.Click(frm, "zbt_modify_Click");
-        Sales.Click(frm, "zbt_completion_Click");
+        Erp.Pick(frm.dlv_sel, 0);
+        Erp.Click(frm, "zbt_modify_Click");
+        Erp.Click(frm, "zbt_completion_Click");
         Assert.Equal(new[] { $"'{key}' 저장!" }, Save());
 
-        Assert.Equal(new[] { "2|2", "5|5" }, Sales.Rows("SELECT quantity, quantity_ok FROM t_invoice_list ORDER BY idx").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-        Assert.Equal("OK", Sales.Rows("SELECT total_quantity FROM t_invoice").Rows[0][0]);
+        Assert.Equal(new[] { "2|2", "5|5" }, Erp.Rows("SELECT quantity, quantity_ok FROM t_invoice_list ORDER BY idx"));
+        Assert.Equal("OK", Erp.Table("SELECT total_quantity FROM t_invoice").Rows[0][0]);
         Assert.Equal("8", Stock("G001"));
         Assert.Equal("95", Stock("P001"));
     }
@@ -123,24 +121,24 @@ public class InvoiceTests : IDisposable
         for (int i = 1; i <= 3; i++)
             zMARIADB.cmd($"INSERT INTO t_serial (pkey_date,items_pkey,name,standard,part_name,vender,serial,input_date,output_date,output_sheet_mode,output_sheet,output_sheet_date) " +
                          $"VALUES ('2025-03-04','G001','제어기','CTL-100','완제품','테스트전자','TS250304-000{i}','2025-03-04','','','','');");
-        Sales.Click(frm, "frm_Enter_Tick");
+        Erp.Click(frm, "frm_Enter_Tick");
         NewLines(true);
-        Sales.Get<TabControl>(frm, "tabControl_List").SelectedIndex = 1;
+        Erp.Get<TabControl>(frm, "tabControl_List").SelectedIndex = 1;
         Ui.Pump(50);
-        FastDataListView free = Sales.Get<FastDataListView>(frm, "fdl2"), chosen = Sales.Get<FastDataListView>(frm, "fdl3");
+        FastDataListView free = Erp.Get<FastDataListView>(frm, "fdl2"), chosen = Erp.Get<FastDataListView>(frm, "fdl3");
         Assert.Equal(3, free.GetItemCount());   // the first line's item, 제어기
 
         zDLV.dlv_Select(free, new[] { 0, 1 });
-        Sales.Click(frm, "zbt_serial_add_Click", Sales.Get<Button>(frm, "bt_serial_add"));
+        Erp.Click(frm, "zbt_serial_add_Click", "bt_serial_add");
         zDLV.dlv_Select(chosen, new[] { 1 });
-        Sales.Click(frm, "zbt_serial_del_Click", Sales.Get<Button>(frm, "bt_serial_del"));
+        Erp.Click(frm, "zbt_serial_del_Click", "bt_serial_del");
         Save();
 
         string key = $"{Today}-1";
         Assert.Equal(new[] { $"TS250304-0001|invoice|{key}", "TS250304-0002||", "TS250304-0003||" },
-            Sales.Rows("SELECT serial, output_sheet_mode, output_sheet FROM t_serial ORDER BY serial").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-        Sales.SelectDocs(frm);
-        Sales.SelectDocs(frm, 0);
+            Erp.Rows("SELECT serial, output_sheet_mode, output_sheet FROM t_serial ORDER BY serial"));
+        Erp.Pick(frm.dlv_sel);
+        Erp.Pick(frm.dlv_sel, 0);
         Assert.Equal(new[] { "TS250304-0001" }, zzData.dt_invoice_serial_list.Rows.Cast<DataRow>().Select(r => r["serial"].ToString()));
     }
 
@@ -148,16 +146,16 @@ public class InvoiceTests : IDisposable
     public void Modify_reposts_the_stock()
     {
         string key = Create(true);
-        Sales.SelectDocs(frm, 0);
-        Sales.Click(frm, "zbt_modify_Click");
-        Sales.EditCell(fdl1, 0, "quantity", "4");
-        Sales.EditCell(fdl1, 0, "quantity_ok", "3");
+        Erp.Pick(frm.dlv_sel, 0);
+        Erp.Click(frm, "zbt_modify_Click");
+        Erp.EditCell(fdl1, 0, "quantity", "4");
+        Erp.EditCell(fdl1, 0, "quantity_ok", "3");
         Assert.Equal(new[] { $"'{key}' 저장!" }, Save());
 
         Assert.Equal("7", Stock("G001"));
         Assert.Equal("95", Stock("P001"));
         Assert.Equal(new[] { $"G001|-3|-240,000|1|invoice|{key}", $"P001|-5|-750|1|invoice|{key}" }, Ledger());
-        Assert.Equal("", Sales.Rows("SELECT total_quantity FROM t_invoice").Rows[0][0]);
+        Assert.Equal("", Erp.Table("SELECT total_quantity FROM t_invoice").Rows[0][0]);
     }
 
     [Fact]
@@ -167,52 +165,34 @@ public class InvoiceTests : IDisposable
         Create(true);
         zMARIADB.cmd($"INSERT INTO t_serial (items_pkey,serial,output_date,output_sheet_mode,output_sheet,output_sheet_date) VALUES ('G001','TS250304-0001','2025-03-04','invoice','{first}','2025-03-04');");
         Assert.Equal("6", Stock("G001"));
-        Sales.SelectDocs(frm, 0, 1);
+        Erp.Pick(frm.dlv_sel, 0, 1);
 
-        var shown = Ui.Answer(() => Sales.Click(frm, "zbt_delete_Click"), DialogResult.Yes);
+        var shown = Ui.Answer(() => Erp.Click(frm, "zbt_delete_Click"), DialogResult.Yes);
 
         Assert.Single(shown);
         Assert.EndsWith("' 외 1건 삭제하시겠습니까?", shown[0]);
         Assert.Equal("10", Stock("G001"));
         Assert.Equal("100", Stock("P001"));
         Assert.Empty(Ledger());
-        Assert.Equal(0, Sales.Rows("SELECT * FROM t_invoice").Rows.Count + Sales.Rows("SELECT * FROM t_invoice_list").Rows.Count);
-        Assert.Equal("||", string.Join("|", Sales.Rows("SELECT output_date, output_sheet_mode, output_sheet FROM t_serial").Rows[0].ItemArray));
+        Assert.Equal(0, Erp.Table("SELECT * FROM t_invoice").Rows.Count + Erp.Table("SELECT * FROM t_invoice_list").Rows.Count);
+        Assert.Equal("||", Erp.Rows("SELECT output_date, output_sheet_mode, output_sheet FROM t_serial")[0]);
     }
 
     [Fact]
     public void Print_preview_then_one_pdf_per_page()
     {
-        Sales.Click(frm, "zbt_new_Click");
-        Sales.Customer(frm, "가나상사");
-        for (int i = 0; i < 11; i++) Sales.Click(frm, "zbt_add_Click", Sales.Get<Button>(frm, "bt_add"));   // 11 lines: 10 a page
+        Erp.Click(frm, "zbt_new_Click");
+        Erp.Type(frm, "ztb_customers", "가나상사");
+        for (int i = 0; i < 11; i++) Erp.Click(frm, "zbt_add_Click", "bt_add");   // 11 lines: 10 a page
         Save();
-        Sales.SelectDocs(frm, 0);
+        Erp.Pick(frm.dlv_sel, 0);
 
-        string cwd = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), "test_sales_invoice_print");
-        Directory.CreateDirectory(dir);
-        Environment.CurrentDirectory = dir;
-        try
+        Erp.InFolder("test_sales_invoice_print", dir =>
         {
-            int pages = 0;
-            Ui.Answer(() => Sales.Click(frm, "zbt_print_Click"), (Action<Form>)(f =>
-            {
-                pages = ((frmPrint_Preview)f).bitmap_page.Length;
-                var printer = (ComboBox)f.Controls.Find("cb_printer", true)[0];
-                printer.SelectedItem = printer.Items[printer.Items.Count - 1];
-                ((RadioButton)f.Controls.Find("rb_pdf", true)[0]).Checked = true;
-                ((Button)f.Controls.Find("bt_print", true)[0]).PerformClick();
-            }), Path.Combine(dir, "명세서.pdf"));
-
-            Assert.Equal(2, pages);
+            Assert.Equal(2, Erp.PrintToPdf(() => Erp.Click(frm, "zbt_print_Click"), Path.Combine(dir, "명세서.pdf")));
             Assert.Equal(new[] { "명세서_p1.pdf", "명세서_p2.pdf" }, Directory.GetFiles(dir, "*.pdf").Select(Path.GetFileName).OrderBy(n => n));
             foreach (string pdf in Directory.GetFiles(dir, "*.pdf"))
-                Assert.StartsWith("%PDF-", File.ReadAllText(pdf));
-        }
-        finally
-        {
-            Environment.CurrentDirectory = cwd;
-            Directory.Delete(dir, true);
-        }
+                Assert.StartsWith("%PDF-", Erp.Pdf(pdf));
+        });
     }
 }

@@ -21,7 +21,6 @@ namespace Tests
     /// </summary>
     public class LoginTests : IDisposable
     {
-        const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         const string db = "test_login";
         const string waiting = "서버의 승인을 기다리고 있습니다.\n※최초 1회만 인증합니다.";
 
@@ -58,9 +57,6 @@ namespace Tests
             return login;
         }
 
-        static T get<T>(object frm, string field) => (T)frm.GetType().GetField(field, any).GetValue(frm);
-        static void click(Form frm, string handler, object sender = null) => frm.GetType().GetMethod(handler, any).Invoke(frm, new object[] { sender, EventArgs.Empty });
-        static void key(Form frm, Keys keys) => frm.GetType().GetMethod("ProcessCmdKey", any).Invoke(frm, new object[] { new Message(), keys });
 
         // opens a modal form and runs the steps in it once shown, then closes it if they did not; the dialogs
         // the steps open are answered with the answers by the same Ui.Answer, which returns all messages
@@ -81,9 +77,9 @@ namespace Tests
 
         static string[] login_as(frmLogin login, string id, string pw)
         {
-            get<zTEXTBOX>(login, "ztb_id").T = id;
-            get<zTEXTBOX>(login, "ztb_pw").T = pw;
-            return Ui.Answer(() => click(login, "zbt_login_Click")).ToArray();
+            Erp.Get<zTEXTBOX>(login, "ztb_id").T = id;
+            Erp.Get<zTEXTBOX>(login, "ztb_pw").T = pw;
+            return Ui.Answer(() => Erp.Click(login, "zbt_login_Click")).ToArray();
         }
 
         // what the sign-up leaves (zzDB.Init_DB, then the profile's save); approved only when join_ok is given
@@ -101,21 +97,21 @@ namespace Tests
             frmLogin login = start(db);
 
             Assert.True(login.Visible);
-            Assert.Equal("Rev" + _Rev.ver, get<Label>(login, "lb_ver").Text);
-            Assert.Equal(new[] { "서버", "사원명", "비밀번호" }, new[] { "lb_server", "lb_id", "lb_pw" }.Select(l => get<Label>(login, l).Text));
-            Assert.Equal("local", get<ComboBox>(login, "cb_server").Text);
+            Assert.Equal("Rev" + _Rev.ver, Erp.Get<Label>(login, "lb_ver").Text);
+            Assert.Equal(new[] { "서버", "사원명", "비밀번호" }, new[] { "lb_server", "lb_id", "lb_pw" }.Select(l => Erp.Get<Label>(login, l).Text));
+            Assert.Equal("local", Erp.Get<ComboBox>(login, "cb_server").Text);
         }
 
         [Fact]
         public void Server_box_keeps_the_typed_hosts_at_most_five_with_local()
         {
             frmLogin login = start(db);
-            ComboBox cb = get<ComboBox>(login, "cb_server");
+            ComboBox cb = Erp.Get<ComboBox>(login, "cb_server");
 
             foreach (string host in new[] { "server1", "server2", "server3", "server4", "server5", "server6" })
             {
                 cb.Text = host;
-                click(login, "cb_server_Leave");
+                Erp.Click(login, "cb_server_Leave");
             }
 
             string[] hosts = Enumerable.Range(1, 5).Select(i => zINI_FILE.ini_read("Server", "Host" + i, zzGlobal.path_config)).ToArray();
@@ -124,7 +120,7 @@ namespace Tests
 
             // the next start offers them, the last typed first
             login.Close();
-            Assert.Equal(hosts, get<ComboBox>(start(db), "cb_server").Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Equal(hosts, Erp.Get<ComboBox>(start(db), "cb_server").Items.Cast<object>().Select(o => o.ToString()));
         }
 
         [Fact]
@@ -137,12 +133,12 @@ namespace Tests
             try
             {
                 frmLogin login = start(db);
-                dialog(() => click(login, "bt_db_setting_Click"), f =>
+                dialog(() => Erp.Click(login, "bt_db_setting_Click"), f =>
                 {
-                    Assert.Equal("root", get<zTEXTBOX>(f, "ztb_id").T);
-                    get<zTEXTBOX>(f, "ztb_id").T = user;
-                    get<zTEXTBOX>(f, "ztb_pw").T = "pw_login";
-                    click(f, "bt_save_Click");
+                    Assert.Equal("root", Erp.Get<zTEXTBOX>(f, "ztb_id").T);
+                    Erp.Get<zTEXTBOX>(f, "ztb_id").T = user;
+                    Erp.Get<zTEXTBOX>(f, "ztb_pw").T = "pw_login";
+                    Erp.Click(f, "bt_save_Click");
                 });
                 login.Close();
 
@@ -163,8 +159,8 @@ namespace Tests
             // an empty database: sign up first, but the sign-up needs the vendor's server
             zzGlobal.db_name = db;
             Assert.Equal(new[] { "최초 사용자는 회원가입을 해주세요." }, login_as(login, "관리자", ""));
-            Assert.True(get<zBTN>(login, "zbt_join").Visible);
-            Assert.Equal(new[] { "오프라인 상태입니다.\n인터넷을 연결한 후 다시 시도해주세요." }, Ui.Answer(() => click(login, "zbt_join_Click")));
+            Assert.True(Erp.Get<zBTN>(login, "zbt_join").Visible);
+            Assert.Equal(new[] { "오프라인 상태입니다.\n인터넷을 연결한 후 다시 시도해주세요." }, Ui.Answer(() => Erp.Click(login, "zbt_join_Click")));
 
             // a company row the vendor's server has not approved
             signed_up("");
@@ -219,7 +215,7 @@ namespace Tests
                 Assert.True(frm.Visible, item.Text);
 
                 // Ctrl+W closes the screen's tab; the menu brings the same screen back
-                Ui.Answer(() => key(frm, Keys.Control | Keys.W), DialogResult.No);
+                Ui.Answer(() => Erp.Key(frm, Keys.Control | Keys.W), DialogResult.No);
                 Assert.DoesNotContain(tab, zzGlobal.tabcontrol.Tabs);
                 item.PerformClick();
                 Assert.Same(tab, zzGlobal.tabcontrol.SelectedTab);
@@ -243,17 +239,17 @@ namespace Tests
             string[] shown = dialog(() => company.PerformClick(), f =>
             {
                 Assert.Equal(new[] { "제조업", "전자부품", "테스트상사" },
-                             new[] { get<ComboBox>(f, "cb_company_type_group").Text, get<ComboBox>(f, "cb_company_type").Text, get<zTEXTBOX>(f, "ztb_name").T });
+                             new[] { Erp.Get<ComboBox>(f, "cb_company_type_group").Text, Erp.Get<ComboBox>(f, "cb_company_type").Text, Erp.Get<zTEXTBOX>(f, "ztb_name").T });
 
-                get<zTEXTBOX>(f, "ztb_name").T = "";
-                click(f, "zbt_ok_Click");
+                Erp.Get<zTEXTBOX>(f, "ztb_name").T = "";
+                Erp.Click(f, "zbt_ok_Click");
                 Assert.True(f.Visible);
-                get<zTEXTBOX>(f, "ztb_name").T = "새이름상사";
-                get<zTEXTBOX>(f, "ztb_serial").T = "XY";
+                Erp.Get<zTEXTBOX>(f, "ztb_name").T = "새이름상사";
+                Erp.Get<zTEXTBOX>(f, "ztb_serial").T = "XY";
 
-                click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img1_load"));
-                click(f, "zbt_img_load_Click", get<Button>(f, "zbt_img2_load"));
-                click(f, "zbt_ok_Click");
+                Erp.Click(f, "zbt_img_load_Click", "zbt_img1_load");
+                Erp.Click(f, "zbt_img_load_Click", "zbt_img2_load");
+                Erp.Click(f, "zbt_ok_Click");
                 Assert.False(f.Visible);
             }, Path.Combine(dir, "logo_in.png"), Path.Combine(dir, "seal_in.png"));
 

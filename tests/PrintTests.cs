@@ -69,21 +69,21 @@ public class PrintTests : IDisposable
     public void Estimate_preview_then_pdf_holds_the_estimate()
     {
         const string db = "test_print_estimate";
-        var frm = Sales.Open<frm_estimate>(db, "estimate");
+        var frm = Erp.Open<frm_estimate>(db, "estimate", Seed.Sales);
         try
         {
-            Sales.Click(frm, "zbt_new_Click");
-            Sales.AddItems(frm, 1, 0);
-            Sales.EditCell(Sales.Get<BrightIdeasSoftware.FastDataListView>(frm, "fdl1"), 0, "quantity", "12");
-            Sales.Customer(frm, "가나상사");
-            Ui.Answer(() => Sales.Click(frm, "zbt_ok_Click"));
+            Erp.Click(frm, "zbt_new_Click");
+            Erp.AddItems(frm, 1, 0);
+            Erp.EditCell(Erp.Get<BrightIdeasSoftware.FastDataListView>(frm, "fdl1"), 0, "quantity", "12");
+            Erp.Type(frm, "ztb_customers", "가나상사");
+            Ui.Answer(() => Erp.Click(frm, "zbt_ok_Click"));
             Ui.Pump(100);
-            Sales.SelectDocs(frm, 0);
-            string key = Sales.Get<zTEXTBOX>(frm, "ztb_pkey").T;
+            Erp.Pick(frm.dlv_sel, 0);
+            string key = Erp.Get<zTEXTBOX>(frm, "ztb_pkey").T;
 
             string path = Path.Combine(dir, "견적서.pdf");
             Bitmap[] preview = null;
-            Ui.Answer(() => Sales.Click(frm, "bt_print_Click"), (Action<Form>)(f =>
+            Ui.Answer(() => Erp.Click(frm, "bt_print_Click"), (Action<Form>)(f =>
             {
                 preview = ((frmPrint_Preview)f).bitmap_page;
                 // a printer is chosen for PDF too: the preview refuses an empty choice
@@ -103,7 +103,7 @@ public class PrintTests : IDisposable
                 Assert.Contains("<" + Hex(value) + ">", pdf);
             Assert.Contains(Hex("볼트 M8"), pdf);
         }
-        finally { Sales.Close(db); }
+        finally { Erp.Close(db); }
     }
 
     // a text as the PDF's text layer writes it: UCS-2 codes in hex

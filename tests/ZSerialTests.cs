@@ -1,8 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using Lib;
+using Tests;
 using Xunit;
 
 /// <summary>
@@ -12,8 +11,6 @@ using Xunit;
 /// </summary>
 public class ZSerialTests
 {
-    const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
     [Fact]
     public void Hex_frame_goes_out_with_crc16_appended_or_checksum_before_etx()
     {
@@ -22,31 +19,21 @@ public class ZSerialTests
         {
             var sent = new List<byte[]>();
             form.zTX += v => sent.Add(v);
-            ((ComboBox)Field(form, "cb_serial_tx_mode")).SelectedIndex = 0;   // TX(HEX)
+            Erp.Get<ComboBox>(form, "cb_serial_tx_mode").SelectedIndex = 0;   // TX(HEX)
 
             // CRC16 (Modbus): read one register of slave 1
-            ((ComboBox)Field(form, "cb_serial_check")).SelectedIndex = 2;
-            ((TextBox)Field(form, "tb_send1")).Text = "01 03 00 00 00 01";
-            Send(form);
+            Erp.Get<ComboBox>(form, "cb_serial_check").SelectedIndex = 2;
+            Erp.Get<TextBox>(form, "tb_send1").Text = "01 03 00 00 00 01";
+            Erp.Click(form, "btn_send_Click", "btn_send1");
             // CHECKSUM: STX '1' '2' <checksum> ETX, the checksum (two's complement of 31+32) goes before ETX
-            ((ComboBox)Field(form, "cb_serial_check")).SelectedIndex = 3;
-            ((TextBox)Field(form, "tb_send1")).Text = "02 31 32 00 03";
-            Send(form);
+            Erp.Get<ComboBox>(form, "cb_serial_check").SelectedIndex = 3;
+            Erp.Get<TextBox>(form, "tb_send1").Text = "02 31 32 00 03";
+            Erp.Click(form, "btn_send_Click", "btn_send1");
 
             Assert.Equal(2, sent.Count);
             Assert.Equal(new byte[] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01, 0x84, 0x0A }, sent[0]);
             Assert.Equal(new byte[] { 0x02, 0x31, 0x32, 0x9D, 0x03 }, sent[1]);
         }
         finally { form.Dispose(); }
-    }
-
-    static void Send(zSERIAL form)
-    {
-        typeof(zSERIAL).GetMethod("btn_send_Click", any).Invoke(form, new object[] { Field(form, "btn_send1"), EventArgs.Empty });
-    }
-
-    static object Field(zSERIAL form, string name)
-    {
-        return typeof(zSERIAL).GetField(name, any).GetValue(form);
     }
 }
