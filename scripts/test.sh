@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-complete xvfb mariadb-server fonts-nanum socat cups printer-driver-cups-pdf; do
+for p in mono-complete xvfb mariadb-server fonts-nanum socat cups printer-driver-cups-pdf xdotool; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
