@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-complete xvfb mariadb-server fonts-nanum socat cups printer-driver-cups-pdf xdotool; do
+for p in mono-complete xvfb mariadb-server fonts-nanum socat cups printer-driver-cups-pdf xdotool openbox; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -17,9 +17,10 @@ service cups start >/dev/null 2>&1 || true
 for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 if [ -z "$DISPLAY" ]; then
-    Xvfb :99 -screen 0 1600x1000x24 >/dev/null 2>&1 &
+    Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 &
     export DISPLAY=:99
     sleep 1
+    openbox >/dev/null 2>&1 &   # a window manager, which maximizes the main window
 fi
 dotnet build tests/Tests.csproj -nologo -v q
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:9

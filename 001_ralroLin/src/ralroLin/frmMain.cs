@@ -31,6 +31,7 @@ namespace ralroLin
         {
             Text = "ERP - " + zzGlobal.dr_my_company?["name"] + " / " + zzGlobal.dr_user?["name"];
             Size = new Size(1600, 950);
+            WindowState = FormWindowState.Maximized;   // the screens are laid out for 1920x960
             StartPosition = FormStartPosition.CenterScreen;
             Font = new Font("맑은 고딕", 9f);
 

@@ -262,7 +262,7 @@ namespace ralroLin
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmPrint_Preview";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;   // mono centers a dialog shown with no owner on no window
             this.Text = "인쇄 미리보기";
             this.Shown += new System.EventHandler(this.frmPrint_Shown);
             this.ResumeLayout(false);
