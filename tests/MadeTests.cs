@@ -50,4 +50,16 @@ public class MadeTests : IDisposable
         Assert.Empty(Erp.Rows("SELECT serial FROM t_serial UNION ALL SELECT pkey FROM t_warehousing UNION ALL SELECT pkey FROM t_made " +
                                "UNION ALL SELECT made_pkey FROM t_made_list UNION ALL SELECT made_pkey FROM t_made_detail"));
     }
+
+    [Fact]
+    public void A_new_order_leaves_the_serials_issued_on_the_serial_screen()
+    {
+        // a batch issued on the serial screen has no sheet, as the original key of a new order
+        zzDB.Insert_Serial("G002", "제어기 II", "CTL-200", "CTL2", "테스트전자", "", "", "", DateTime.Now, DateTime.Now, 2);
+        Erp.Click(frm, "zbt_new_Click", "bt_new");
+        Erp.Pick(frm.dlv_sel_items, 0);
+        Erp.Click(frm, "zbt_items_add_Click", "bt_items_add");
+        Ui.Answer(() => Erp.Click(frm, "zbt_ok_Click", "bt_ok"));
+        Assert.Equal(new[] { "G002|", "G002|" }, Erp.Rows("SELECT items_pkey, sheet FROM t_serial"));
+    }
 }

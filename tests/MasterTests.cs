@@ -162,10 +162,20 @@ namespace Tests
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), db + ".xlsx");
             System.IO.File.Delete(path);
             Assert.Equal(new[] { "저장!" }, Ui.Answer(() => Erp.Click(frm, "zbt_export_Click"), path));
+            Erp.Get<TabControl>(frm, "tabControl").SelectedIndex = 0;
+            select(frm, "name", "나사");
+            Erp.Click(frm, "zbt_modify_Click");
+            set(frm, "ztb_quantity", "3000");
+            Ui.Answer(() => Erp.Click(frm, "zbt_ok_Click"));
             zMARIADB.cmd("DELETE FROM t_items; DELETE FROM t_items_pkey;");
 
             Assert.Equal(new[] { "2건 저장!" }, Ui.Answer(() => Erp.Click(frm, "zbt_import_Click"), path,
                 (Action<Form>)(f => f.BeginInvoke((Action)(() => Erp.Click(f, "zbt_ok_Click"))))));
+            Assert.Equal(before, Erp.Rows(items_sql));
+            // the panel holds no value from before the import, so 수정 and 저장 right after write none back
+            Assert.Equal("", Erp.Get<zTEXTBOX>(frm, "ztb_quantity").T);
+            Erp.Click(frm, "zbt_modify_Click");
+            Ui.Answer(() => Erp.Click(frm, "zbt_ok_Click"));
             Assert.Equal(before, Erp.Rows(items_sql));
             Assert.Equal(new[] { "전체:2", "전자부품:1", "기구부품:1", "기타:0" }, tabs(frm));
             System.IO.File.Delete(path);

@@ -336,6 +336,7 @@ namespace ralroLin
 
             load();
             zDLV.dlv_Selected_Clear(dlv_sel);
+            dlv_SelectRow();
         }
 
         public void dlv_Init(FastDataListView[] dlv)

@@ -402,7 +402,7 @@ namespace ralroLin
 
             // 일련번호 자동생성인 경우
             zMARIADB.command = String.Format("DELETE FROM t_serial WHERE sheet='{0}';", pkey_org);
-            zMARIADB.cmd();
+            if (now_mode == zENUM.MODE.Modify) zMARIADB.cmd();
             if (b && chk_serial.Checked)
             {
                 string items_pkey = "";
