@@ -186,4 +186,16 @@ public class BomTests : IDisposable
             }
         });
     }
+
+    [Fact]
+    public void F5_rebuilds_the_category_tabs_with_the_focus_in_a_list()
+    {
+        Open();
+        Erp.Get<TabControl>(frm, "tabControl").SelectedIndex = 4;   // 기타, the last tab
+        Items.Focus();
+        Assert.True(Items.Focused);
+        zMARIADB.cmd("DELETE FROM t_items_pkey WHERE name='반제품';");
+        Erp.Key(frm, Keys.F5);
+        Assert.Equal(new[] { "전체", "부품", "제품", "기타" }, Erp.Get<TabControl>(frm, "tabControl").TabPages.Cast<TabPage>().Select(t => t.Text));
+    }
 }

@@ -575,6 +575,7 @@ namespace ralroLin
 
 			if (tabDataCreate)
 			{
+				tabControl.Focus();   // mono: the focus leaves the pages before they go
 				tabControl.TabPages.Clear();
 				System.Drawing.Size gboxSize = gbox.Size;
 				// Shrinking gbox while tabs are added, then restoring its size, keeps it from

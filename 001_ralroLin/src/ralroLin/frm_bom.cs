@@ -901,6 +901,7 @@ namespace ralroLin
 
             if (tabCount_Change)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
                 Size sz = gbox.Size;
                 gbox.Size = new Size(0, 0);

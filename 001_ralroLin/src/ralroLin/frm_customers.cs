@@ -355,6 +355,7 @@ namespace ralroLin
 
             if (b)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 Size sz = gbox.Size;

@@ -97,6 +97,7 @@ namespace ralroLin
 			if (isSame == true)
 			{
 
+				tabControl.Focus();   // mono: the focus leaves the pages before they go
 				tabControl.TabPages.Clear();
 
 				Size oldSize = gbox.Size;
@@ -195,6 +196,7 @@ namespace ralroLin
 
 			if (isSame == true)
 			{
+				tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
 				tabControl_Items.TabPages.Clear();
 
 				//최초에는 안보이게...

@@ -499,6 +499,7 @@ namespace ralroLin
 
             if (tabCount_Change)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 Size sz = gbox.Size;

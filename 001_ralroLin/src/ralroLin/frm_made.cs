@@ -1317,6 +1317,7 @@ namespace ralroLin
 
             if (m)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
                 Size gbox_list_ofs = gbox.Size;
                 gbox.Size = new Size(0, 0);
@@ -1396,6 +1397,7 @@ namespace ralroLin
 
             if (m)
             {
+                tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
                 tabControl_Items.TabPages.Clear();
                 Size gbox_list_ofs = gbox_items.Size;
                 gbox_items.Size = new Size(0, 0);

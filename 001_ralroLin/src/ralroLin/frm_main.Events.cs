@@ -576,6 +576,7 @@ namespace ralroLin
             {
                 // Clearing the pages changes the selected index, so the selection handler is run
                 // explicitly once the pages have been rebuilt.
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear(); // 여기서 index가 변경됨
                 Size work_size = gbox.Size;
                 // The group box is shrunk to zero while the pages are added and restored
@@ -663,6 +664,7 @@ namespace ralroLin
 
             if (work_init)
             {
+                tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
                 tabControl_Items.TabPages.Clear(); // 여기서 index가 변경됨.
                 Size work_size = gbox_items.Size;
                 gbox_items.Size = new Size(0, 0);

@@ -1429,6 +1429,7 @@ namespace ralroLin
 
             if (new_loading)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
                 Size s = gbox.Size;
                 gbox.Size = new Size(0, 0);
@@ -1511,6 +1512,7 @@ namespace ralroLin
 
             if (new_loading)
             {
+                tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
                 tabControl_Items.TabPages.Clear();
                 Size s = gbox_items.Size;
                 gbox_items.Size = new Size(0, 0);

@@ -185,6 +185,7 @@ namespace ralroLin
 
             if (TabRefresh)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 // The group box is collapsed while pages are added and columns set up, then

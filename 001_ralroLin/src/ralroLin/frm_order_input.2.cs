@@ -435,6 +435,7 @@ namespace ralroLin
 
             if (building_yn)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
                 // The group box is shrunk to 0x0 while tabs and grids are added, and its size is
                 // restored afterwards. The saved size must be put back in line 428.
@@ -599,6 +600,7 @@ namespace ralroLin
             //-------------------------------
             if (building_yn)
             {
+                tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
                 tabControl_Items.TabPages.Clear();
                 // The items group box is made visible while the tabs are built. It is hidden again
                 // afterwards only in Normal mode, so New and Modify keep the item picker on

@@ -359,6 +359,7 @@ namespace ralroLin
 
             if (tab_data_create)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 //tab을 추가할때마다 gbox에 리사이즈 이벤트가 발생, 이로인하여 dlv column의 width가 적용되지 않음 따라서 강제로
@@ -504,6 +505,7 @@ namespace ralroLin
 
             if (tab_data_create)
             {
+                tabControl_Items.Focus();   // mono: the focus leaves the pages before they go
                 tabControl_Items.TabPages.Clear();
                 Size gbox_size = gbox_items.Size;
                 gbox_items.Size = new Size(0, 0);

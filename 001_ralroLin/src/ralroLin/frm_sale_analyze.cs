@@ -182,6 +182,7 @@ namespace ralroLin
 
             if (MAKE)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 // The group box size is saved here and must be restored once all lists are

@@ -767,6 +767,7 @@ namespace ralroLin
 
             if (b)
             {
+                tabControl.Focus();   // mono: the focus leaves the pages before they go
                 tabControl.TabPages.Clear();
 
                 // Initialize에 Group Panel Size 때문에 Control 출력 너비, 위치가 틀어지는 것 수정.
