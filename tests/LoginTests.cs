@@ -231,9 +231,8 @@ namespace Tests
             frmLogin login = start(db);
             login_as(login, "관리자", "1234");
             Ui.Pump();
-            string pictures = Directory.CreateDirectory(Path.Combine(dir, "pictures")).FullName;   // not the folder the dialog is in
-            new Bitmap(400, 180).Save(Path.Combine(pictures, "logo_in.png"));
-            new Bitmap(200, 200).Save(Path.Combine(pictures, "seal_in.png"));
+            new Bitmap(400, 180).Save(Path.Combine(dir, "logo_in.png"));
+            new Bitmap(200, 200).Save(Path.Combine(dir, "seal_in.png"));
 
             ToolStripItem company = zzFormControls.form_main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "기초정보")
                 .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "회사정보");
@@ -252,7 +251,7 @@ namespace Tests
                 Erp.Click(f, "zbt_img_load_Click", "zbt_img2_load");
                 Erp.Click(f, "zbt_ok_Click");
                 Assert.False(f.Visible);
-            }, Path.Combine(pictures, "logo_in.png"), Path.Combine(pictures, "seal_in.png"));
+            }, Path.Combine(dir, "logo_in.png"), Path.Combine(dir, "seal_in.png"));
 
             Assert.Equal(new[] { "사업자명을 입렵하세요!", "저장!" }, shown);
             zMARIADB.cmd_read("SELECT company_type, name FROM t_my_company WHERE pkey='0';");

@@ -16,10 +16,15 @@ namespace Tests
     public static class Ui
     {
         const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
         // mono's file dialog opens in the folder it was last in (refusing Open if that is gone) and makes the
         // thumbnails of its pictures on a thread that Open waits for under a lock that thread holds while it
-        // waits for Open's: a dialog is answered from this folder, and the pictures that tests pick lie elsewhere
-        static readonly string no_pictures = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "test_file_dialog")).FullName;
+        // waits for Open's: the dialogs are kept in a folder that is there and holds no pictures
+        static Ui()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "test_file_dialog")).FullName;
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
+        }
 
         /// <summary>
         /// Runs the action and answers each modal dialog it opens with the next answer: a
@@ -46,16 +51,9 @@ namespace Tests
                     }
                     else if (owner is FileDialog fd)
                     {
-                        string file = (string)queue.Dequeue();
-                        // posted, so that the dialogs it opens in turn are answered too: the dialog goes to a folder
-                        // that is there and holds no pictures, the path is typed and Open clicked
-                        f.BeginInvoke((MethodInvoker)(() =>
-                        {
-                            object view = typeof(FileDialog).GetField("mwfFileView", any).GetValue(fd);
-                            view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, no_pictures });
-                            ((Control)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(fd)).Text = file;
-                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty });
-                        }));
+                        ((Control)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(fd)).Text = (string)queue.Dequeue();
+                        // posted, so that the dialogs it opens in turn are answered too
+                        f.BeginInvoke((MethodInvoker)(() => typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty })));
                     }
                     else
                     {
