@@ -146,7 +146,7 @@ namespace BASIC
 			{
 				cb_server.Items.Add(dr["name"]);
 			}
-			cb_server.SelectedIndex = 0;
+			if (cb_server.Items.Count > 0) cb_server.SelectedIndex = 0;
 		}
 		public void check_db_setting()
 		{
@@ -198,8 +198,8 @@ namespace BASIC
 			}
 
 			zzGlobal.db_ip = "localhost";
-			zzGlobal.db_port = "3306";
-			zzGlobal.db_name = "ertech_erp";
+			zzGlobal.db_port = zport_enc;
+			zzGlobal.db_name = zdb_enc;
 			zzGlobal.db_id = id_enc;
 			zzGlobal.db_pw = pw_enc;
 
