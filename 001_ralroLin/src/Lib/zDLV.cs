@@ -531,11 +531,12 @@ namespace Lib
             if (dataTable == null) return;
 
             DataRow row = dlv_GetItem(dlv, srcIndex);
+            DataRow prevRow = dlv_GetItem(dlv, srcIndex - 1);
             DataRow newRow = dataTable.NewRow();
             newRow.ItemArray = row.ItemArray;
 
-            dataTable.Rows.RemoveAt(srcIndex);
-            dataTable.Rows.InsertAt(newRow, srcIndex - 1);
+            dataTable.Rows.Remove(row);
+            dataTable.Rows.InsertAt(newRow, dataTable.Rows.IndexOf(prevRow));
 
             dlv_Select(dlv, srcIndex - 1);
 
@@ -559,11 +560,12 @@ namespace Lib
             if (dataTable == null) return;
 
             DataRow row = dlv_GetItem(dlv, srcIndex);
+            DataRow nextRow = dlv_GetItem(dlv, srcIndex + 1);
             DataRow newRow = dataTable.NewRow();
             newRow.ItemArray = row.ItemArray;
 
-            dataTable.Rows.RemoveAt(srcIndex);
-            dataTable.Rows.InsertAt(newRow, srcIndex + 1);
+            dataTable.Rows.Remove(row);
+            dataTable.Rows.InsertAt(newRow, nextRow == null ? dataTable.Rows.Count : dataTable.Rows.IndexOf(nextRow) + 1);
 
             if (srcIndex == dlv.Items.Count - 1) dlv_Select(dlv, dlv.Items.Count - 1);
             else dlv_Select(dlv, srcIndex + 1);
