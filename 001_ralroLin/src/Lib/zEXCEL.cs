@@ -195,9 +195,9 @@ namespace Lib
         {
             if (sheet_find(name) == null) return;
             if (sheet_find(copy_name) != null) return;
-            // The sheet array is not rebuilt here, so the copy can only be found through
-            // sheet_find after a later sheet_update.
+            // The sheet array is rebuilt here, so the copy can be found through sheet_find at once.
             sheets.Copy(name, copy_name);
+            sheet_update();
         }
 
         public static void sheet_delete(int index)
