@@ -695,7 +695,7 @@ namespace Lib
             //**** file_update_list table에 행 추가                                                         //파람으로 받아온 prog_name이랑 파일 크기랑 prog_rev 추가해줌
             command = string.Format("insert into `file_update_list` values (null,'{0}','{1}','{2}','{3}','0');", sql_escape(prog_name), file_byte.Length, sql_escape(prog_rev), DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
 
-            cmd(command);
+            if (!cmd(command)) return false;
 
             ds = null;
             dt = null;
@@ -730,7 +730,11 @@ namespace Lib
                 // file_num starts at 1, and update_download orders by it to put the chunks back
                 // together.
                 command = string.Format("insert into `file_update_data` values ('{0}','{1}','{2}','{3}');", update_file_code, sql_escape(prog_name), i + 1, files[i]);
-                cmd(command);
+                if (!cmd(command))
+                {
+                    rollbak();
+                    return false;
+                }
             }
             commit();
 
