@@ -75,9 +75,9 @@ namespace Lib
 
         public static bool ConnectionCheckAndRetry()
         {
-            if (!zMARIADB.Ping())
+            if (!Ping())
             {
-                if (zMARIADB.open(zIP, zPort, zName, zID, zPW))
+                if (open(zIP, zPort, zName, zID, zPW))
                     return true;
                 else
                     return false;
@@ -87,11 +87,11 @@ namespace Lib
 
         public static bool ConnectionCheckAndRetry(string msg)
         {
-            if (!zMARIADB.Ping())
+            if (!Ping())
             {
                 while (true)
                 {
-                    if (zMARIADB.open(zIP, zPort, zName, zID, zPW))
+                    if (open(zIP, zPort, zName, zID, zPW))
                         return true;
                     else
                     {
@@ -148,7 +148,7 @@ namespace Lib
         {
             if (open(ip_address, port, database_name, id, pw))
             {
-                if (zMARIADB.cmd(str_cmd))
+                if (cmd(str_cmd))
                 {
                     close();
                     return true;
@@ -169,7 +169,7 @@ namespace Lib
         {
             if (open(ip_address, port, database_name, id, pw))
             {
-                if (zMARIADB.cmd(command))
+                if (cmd(command))
                 {
                     close();
                     return true;
@@ -200,7 +200,7 @@ namespace Lib
         {
             if (open(ip_address, port, database_name, id, pw))
             {
-                if (zMARIADB.cmd_read(str_cmd))
+                if (cmd_read(str_cmd))
                 {
                     close();
                     return true;
@@ -221,7 +221,7 @@ namespace Lib
         {
             if (open(ip_address, port, database_name, id, pw))
             {
-                if (zMARIADB.cmd_read(command))
+                if (cmd_read(command))
                 {
                     close();
                     return true;
@@ -614,7 +614,7 @@ namespace Lib
 
             //-리스트 추가
             command = String.Format("insert into `file_update_list` values (null,'{0}','{1}','{2}','{3}','0');", escape(prog_name), b.Length, escape(prog_rev), DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"));
-            cmd(command);
+            if (!cmd(command)) return false;
 
             ds = null;
             dt = null;
@@ -640,7 +640,11 @@ namespace Lib
             for (int k = 0; k < tot; k++)
             {
                 command = String.Format("insert into `file_update_data` values ('{0}','{1}','{2}','{3}');", update_file_code, escape(prog_name), k + 1, ch[k]);
-                cmd(command);
+                if (!cmd(command))
+                {
+                    rollbak();
+                    return false;
+                }
             }
             commit();
 
