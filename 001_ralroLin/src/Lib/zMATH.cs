@@ -7,8 +7,9 @@ namespace Lib
     public class zMATH
     {
         /// <summary>
-        /// Shared static scratch value; the methods are static and all write to this one field.
+        /// Static scratch value that all the methods write to, one per thread.
         /// </summary>
+        [System.ThreadStatic]
         static private double temp_double;          // private function -> double -> "0" or "not 0"
 
         public void test1()
@@ -128,10 +129,10 @@ namespace Lib
         {
             if (original_price == 0 || sell_percent == 0) return 0;                     // original_price :: 원래 값 , sell_percent :: 변화된 퍼센트
 
-            // Divides by (100 - percent), not by (1 - percent/100): 1000 at 20 gives 12.5, not
-            // 1250. A percent of 100 gives infinity, which the NaN check does not catch.
-            temp_double = original_price / (100 - sell_percent);
-            return double.IsNaN(temp_double) ? 0 : temp_double;
+            // Divides by (1 - percent/100): 1000 at 20 gives 1250. A percent of 100 gives
+            // infinity, which returns 0 like a NaN.
+            temp_double = original_price / (1 - sell_percent / 100);
+            return (double.IsNaN(temp_double) || double.IsInfinity(temp_double)) ? 0 : temp_double;
         }
 
         #region VAT
