@@ -229,9 +229,10 @@ namespace Lib
                 byte[] file_data = report.LocalReport.Render("Image", s);
                 MemoryStream ms = new MemoryStream(file_data);
                 Bitmap img = new Bitmap(ms);
-                ms.Close();
                 zFILE.file_delete(file_path);
                 zIMAGE.save(img, img.Size, false, false, file_path);
+                img.Dispose();
+                ms.Close();
                 return true;
             }
             catch
@@ -364,7 +365,9 @@ namespace Lib
                                     </DeviceInfo>", PrintSize.Width, PrintSize.Height);
                 byte[] file_data = report.LocalReport.Render("Image", s);
                 MemoryStream ms = new MemoryStream(file_data);
-                Bitmap img = new Bitmap(ms);
+                Bitmap src = new Bitmap(ms);
+                Bitmap img = new Bitmap(src);
+                src.Dispose();
                 ms.Close();
                 return img;
             }
@@ -400,7 +403,7 @@ namespace Lib
                                         <MarginBottom>0cm</MarginBottom>
                                     </DeviceInfo>", PrintSize.Width, PrintSize.Height);
 
-                byte[] file_data = report.LocalReport.Render("PDF", s, out mimeType, out encoding,
+                byte[] file_data = report.LocalReport.Render("WORD", s, out mimeType, out encoding,
                                                                         out extension, out streamIds, out warnings);
 
                 using (FileStream stream = new FileStream(file_name, FileMode.Create))
