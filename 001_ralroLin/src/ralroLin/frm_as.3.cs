@@ -27,9 +27,8 @@ namespace ralroLin
 				if (sender == ztb_customers)
 				{
 					text = ztb_customers.Tdb;
-					// The typed text goes straight into a DataTable.Select filter, so a single
-					// quote in the name ends the literal early and Select throws on the malformed
-					// expression.
+					// Tdb already doubles single quotes, so the typed text stays one literal in the
+					// DataTable.Select filter.
 					expression = String.Format("org_name='{0}'", text);
 				}
 				else
@@ -38,7 +37,7 @@ namespace ralroLin
 					// List entries are shown as "key)label", so the text before the first ')' is
 					// the pkey. A key that itself contains ')' would be cut short here.
 					text = lb.Items[lb.SelectedIndex].ToString().Split(')')[0];
-					expression = String.Format("pkey='{0}'", text);
+					expression = String.Format("pkey='{0}'", text.Replace("'", "''"));
 				}
 				dds = zzData.dt_public_customers.Select(expression);
 				// No match clears every customer field, including the typed name, so a name that
@@ -82,7 +81,7 @@ namespace ralroLin
 				{
 					lb = listbox_items_pkey;
 					text = lb.Items[lb.SelectedIndex].ToString().Split(')')[0];
-					expression = String.Format("pkey='{0}'", text);
+					expression = String.Format("pkey='{0}'", text.Replace("'", "''"));
 				}
 				dds = zzData.dt_public_items.Select(expression);
 				if (dds.Length == 0)
@@ -124,7 +123,7 @@ namespace ralroLin
 					// Serial entries are used whole, with no ')' split, unlike the customer and
 					// item lists.
 					text = lb.Items[lb.SelectedIndex].ToString();
-					expression = String.Format("serial='{0}'", text);
+					expression = String.Format("serial='{0}'", text.Replace("'", "''"));
 					// Copy the picked serial into the box first, because the lookups below read
 					// ztb_serial.T instead of text.
 					ztb_serial.T = text;
@@ -157,10 +156,10 @@ namespace ralroLin
 					// Priority for filling fields: an earlier repair case for this serial (t_as)
 					// first, then the serial record (t_serial), with the customer taken from the
 					// output invoice it points to.
-					expression = String.Format("serial='{0}'", ztb_serial.T);
+					expression = String.Format("serial='{0}'", ztb_serial.T.Replace("'", "''"));
 					DataRow[] dds5 = zzData.t_as.Select(expression);
 
-					expression = String.Format("serial='{0}'", ztb_serial.T);
+					expression = String.Format("serial='{0}'", ztb_serial.T.Replace("'", "''"));
 					dds1 = zzData.t_serial.Select(expression);
 
 					DataRow[] dds6;
@@ -233,7 +232,7 @@ namespace ralroLin
 				{
 					lb = listbox_items_repair;
 					text = lb.Items[lb.SelectedIndex].ToString().Split(')')[0];
-					expression = String.Format("pkey='{0}'", text);
+					expression = String.Format("pkey='{0}'", text.Replace("'", "''"));
 				}
 				dds = zzData.dt_public_items.Select(expression);
 				if (dds.Length != 0)
