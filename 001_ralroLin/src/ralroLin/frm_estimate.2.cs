@@ -34,11 +34,11 @@ namespace ralroLin
                 object[] add_row = new object[zzData.dt_estimate_list.Columns.Count];
                 add_row[0] = "";    // org_key
                 add_row[1] = "";    // 제조일
-                // A negative temporary key built from the current time, milliseconds and loop
-                // counter, so each new row differs from the others and from stored keys; e.g.
-                // 14:03:05, 7 ms, i=2 gives "14030572" and the key -14030572. The key stays
-                // distinct only while the concatenated digits fit in an int.
-                add_row[2] = Lib.zX_TO_X.string_to_int32(DateTime.Now.ToString("HHmmss") + DateTime.Now.Millisecond.ToString() + i.ToString()) * -1;
+                // A negative temporary key built from the milliseconds of the day times ten plus the
+                // loop counter, so each new row differs from the others and from stored keys; e.g.
+                // 14:03:05, 7 ms, i=2 gives 50585007 * 10 + 2 and the key -505850072. The largest
+                // value of the day still fits in an int.
+                add_row[2] = -((int)DateTime.Now.TimeOfDay.TotalMilliseconds * 10 + i);
                 add_row[3] = "";    // 비고
                 add_row[4] = 0;     // 순번
                 add_row[5] = dr["pkey"].ToString();     // 품목코드       
