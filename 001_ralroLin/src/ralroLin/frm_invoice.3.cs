@@ -29,6 +29,12 @@ namespace ralroLin
             bool overlap = false;
             string overlap_msg = "";
             int temp_count = 0;
+            int temp_key = 0;
+            foreach (DataRow r in zzData.dt_invoice_list.Rows)
+            {
+                if (r.RowState == DataRowState.Deleted) continue;
+                temp_key = Math.Min(temp_key, zX_TO_X.string_to_int32(r[2].ToString()));
+            }
             foreach (DataRow dr in dt_sel.Rows)
             {
                 temp_count++;
@@ -36,11 +42,10 @@ namespace ralroLin
 
                 data[0] = "";
                 data[1] = "";
-                // The temporary key is built from the current time digits, the millisecond and the
-                // loop counter, then negated. The counter keeps rows added in one click apart. For
-                // example, 14:03:07 with ms 52 and count 3 gives "140307523", so the key is
-                // -140307523.
-                data[2] = zX_TO_X.string_to_int32(DateTime.Now.ToString("HHmmss") + DateTime.Now.Millisecond.ToString() + temp_count.ToString()) * -1;
+                // The temporary key is negative and counts down from the lowest key already in the
+                // list. The counter keeps rows added in one click apart. For example, with -5 as the
+                // lowest key and count 3, the key is -8.
+                data[2] = temp_key - temp_count;
                 data[3] = "";
                 data[4] = 0;
                 data[5] = dr["pkey"].ToString();
