@@ -262,7 +262,6 @@ namespace ralroLin
                     zMARIADB.command += string.Format("'{0}'", ztb_items_txt.Tdb);
                     zMARIADB.command += ");";
                     zMARIADB.cmd();
-                    zMARIADB.commit();
                 }
                 #endregion
                 #region modify
@@ -292,11 +291,9 @@ namespace ralroLin
                     zMARIADB.command += string.Format("DELETE FROM t_mrp_sub WHERE mrp_pkey='{0}';", pkey_org);
                     zMARIADB.command += string.Format("DELETE FROM t_mrp_detail WHERE mrp_pkey='{0}';", pkey_org);
                     zMARIADB.cmd();
-                    zMARIADB.commit();
                 }
                 #endregion
 
-                zMARIADB.transaction();
                 int sort = 1;
                 zMARIADB.command = "";
                 foreach (DataRow dr in zzData.dt_mrp_list.Rows)
@@ -317,7 +314,7 @@ namespace ralroLin
                     zMARIADB.command += ");";
                     sort += 1;
                 }
-                zMARIADB.cmd();
+                bool saved = zMARIADB.cmd();
 
                 sort = 1;
                 zMARIADB.command = "";
@@ -343,7 +340,7 @@ namespace ralroLin
                     zMARIADB.command += ");";
                     sort += 1;
                 }
-                zMARIADB.cmd();
+                if (zMARIADB.command != "") saved &= zMARIADB.cmd();
 
                 sort = 1;
                 zMARIADB.command = "";
@@ -366,8 +363,15 @@ namespace ralroLin
                     zMARIADB.command += ");";
                     sort += 1;
                 }
-                zMARIADB.cmd();
+                if (zMARIADB.command != "") saved &= zMARIADB.cmd();
 
+                // A sheet whose lines were not all written is rolled back whole, its old lines with it.
+                if (!saved)
+                {
+                    zMARIADB.rollbak();
+                    zMSG.Warning("실패!", zzGlobal.sys_time());
+                    return;
+                }
                 zMARIADB.commit();
 
                 if (now_mode == zENUM.MODE.New) zMSG.Information(string.Format("'{0}' 등록!", pkey), zzGlobal.sys_time());
@@ -607,7 +611,7 @@ namespace ralroLin
 
             if (chk_part_name.Checked)
             {
-                page_count = 8;
+                page_count = 8; page_count += zzData.dt_mrp_list.Rows.Count;
                 i = 23;
             }
             j += page_count;
@@ -1588,6 +1592,7 @@ namespace ralroLin
         string items_image_name;
         public void thumbnail_load(string table_name, string pkey)
         {
+            img1 = img2 = img3 = img4 = null;
             zMARIADB.command = string.Format("SELECT thumbnail FROM t_{0}_files WHERE pkey='{1}' and idx='{2}';", table_name, pkey, "0");
             thumbnail1 = zMARIADB.cmd_read_byte();
 
