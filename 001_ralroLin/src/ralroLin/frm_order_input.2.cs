@@ -742,6 +742,7 @@ namespace ralroLin
             imgbox2.Image = zIMAGE.byte_to_image(thumbnail2);
             imgbox3.Image = zIMAGE.byte_to_image(thumbnail3);
             imgbox4.Image = zIMAGE.byte_to_image(thumbnail4);
+            img1 = null; img2 = null; img3 = null; img4 = null;
         }
 
 
