@@ -637,6 +637,9 @@ namespace ralroLin
             zMARIADB.command = string.Format("SELECT thumbnail FROM t_{0}_files WHERE pkey='{1}' and idx='{2}';", table_name, sql_escape(pkey), "3");
             thumbnail4 = zMARIADB.cmd_read_byte();
 
+            // Full images cached for the previously loaded item no longer apply.
+            img1 = null; img2 = null; img3 = null; img4 = null;
+
             // Each box shows whatever byte_to_image makes of its slot, including slots with no
             // row.
             imgbox1.Image = zIMAGE.byte_to_image(thumbnail1);
