@@ -721,8 +721,6 @@ namespace ralroLin
 
             #region 200622 - dt_serial_stock 정리, DISTINCT 대신 Group By 사용
 
-            zzData.dt_serial[0] = zMARIADB.dt.Clone();
-
             filter = "'','',pkey_date,items_pkey,name,standard,vender,temp1,temp2,temp3,serial,serial_code,serial_date,serial_num,barcode,input_date,output_date,memo,input_sheet_mode,input_sheet,input_sheet_date,output_sheet_mode,output_sheet,output_sheet_date";
             // GROUP BY items_pkey returns one representative row per item. Its non-grouped columns
             // come from some row of that group, so pkey_date is overwritten below with the newest
@@ -732,6 +730,7 @@ namespace ralroLin
             // Copied because zMARIADB.dt is reused by the next cmd_read and would otherwise change
             // under this loop.
             DataTable dt = zMARIADB.dt.Copy();
+            zzData.dt_serial[0] = dt.Clone();
 
             foreach (DataRow dr in dt.Rows)
             {

@@ -145,7 +145,7 @@ namespace ralroLin
             Load_Pkey_List("items");
             zzData.dt_public_serial = read("SELECT items_pkey, serial AS name FROM t_serial ORDER BY serial;");
             if (zzData.dt_serial_list == null) zzData.dt_serial_list = serial_list_table();
-            load_serial_table();    // 마지막 조회여야 함: frm_serial.tabControl_Data 가 zMARIADB.dt 를 Clone
+            load_serial_table();
         }
         #endregion
 
