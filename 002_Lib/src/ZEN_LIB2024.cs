@@ -516,15 +516,18 @@ namespace Lib
             if (dt == null) return;
 
             var dr = zDLV.dlv_GetItem(dlv, selIndex);
+            var prev = zDLV.dlv_GetItem(dlv, selIndex - 1);
+            int rowIndex = dt.Rows.IndexOf(dr);
+            int prevIndex = dt.Rows.IndexOf(prev);
 
             DataRow NewRow = dt.NewRow();
             NewRow.ItemArray = dr.ItemArray;
 
             //remove it and insert it
-            dt.Rows.RemoveAt(selIndex);
-            // Inserting into the DataTable matches the display index only while the list is
-            // unsorted and unfiltered.
-            dt.Rows.InsertAt(NewRow, selIndex - 1);
+            dt.Rows.RemoveAt(rowIndex);
+            // The row is placed in the DataTable just before the row shown above it; an active
+            // sort still decides the displayed order.
+            dt.Rows.InsertAt(NewRow, prevIndex < rowIndex ? prevIndex : prevIndex - 1);
 
             zDLV.dlv_Select(dlv, selIndex - 1);
         }
@@ -542,13 +545,16 @@ namespace Lib
             if (dt == null) return;
 
             var dr = zDLV.dlv_GetItem(dlv, selIndex);
+            var next = zDLV.dlv_GetItem(dlv, selIndex + 1);
+            int rowIndex = dt.Rows.IndexOf(dr);
+            int nextIndex = next == null ? rowIndex - 1 : dt.Rows.IndexOf(next);
 
             DataRow NewRow = dt.NewRow();
             NewRow.ItemArray = dr.ItemArray;
 
             //remove it and insert it
-            dt.Rows.RemoveAt(selIndex);
-            dt.Rows.InsertAt(NewRow, selIndex + 1);
+            dt.Rows.RemoveAt(rowIndex);
+            dt.Rows.InsertAt(NewRow, nextIndex > rowIndex ? nextIndex : nextIndex + 1);
 
             if (selIndex == dlv.Items.Count-1)
                 zDLV.dlv_Select(dlv, dlv.Items.Count - 1);
