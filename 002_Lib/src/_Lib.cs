@@ -1067,15 +1067,15 @@ namespace Lib
         /// <returns></returns>
         public static double double_dot (double value, int dot)
         {
-            int temp;
+            double temp;
             double res;
 
             double deci = Math.Pow(10, dot);
 
-            // The int cast truncates toward zero, so 1.239 with dot 2 gives 123 and then 1.23.
-            // Large values overflow int, and the result of multiplying by 0.1^dot can carry small
+            // Math.Truncate cuts toward zero, so 1.239 with dot 2 gives 123 and then 1.23.
+            // The result of multiplying by 0.1^dot can carry small
             // floating-point error.
-            temp = (int)(value * deci);
+            temp = Math.Truncate(value * deci);
             deci = Math.Pow(0.1, dot);
 
             res = temp * deci;
@@ -1199,9 +1199,9 @@ namespace Lib
                 {
                     // When a group's last digit is zero but the group had other digits, the group
                     // unit is still added, so 200000 becomes 이십만.
-                    if ((tmpNumberLocation % 4 == 0) & isData)
+                    if (((tmpNumberLocation - 1) % 4 == 0) & isData)
                     {
-                        tmpResultBigNumber += strFourUnit[tmpNumberLocation / 4];
+                        tmpResultBigNumber += strFourUnit[(tmpNumberLocation - 1) / 4];
                         isData = false;
                     }
 
