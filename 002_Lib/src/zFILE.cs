@@ -18,8 +18,9 @@ namespace Lib
                 CSVDataTable = new DataTable();
                 DataRow CSVDataRow = null;
 
-                StreamReader sr = new StreamReader(openFileDialog.FileName);
-                string[] value = sr.ReadLine().Split(',');
+                string[] value;
+                using (StreamReader sr = new StreamReader(openFileDialog.FileName))
+                    value = sr.ReadLine().Split(',');
                 int DC = value.Length;
 
                 for (int i = 0; i < DC; i++)
