@@ -57,11 +57,13 @@ namespace Lib
         {
             try
             {
-                // The old file is deleted first, so if encoding later fails, the original file is
-                // gone and nothing replaces it.
+                // The bytes are encoded before the old file is deleted, so a failed encode leaves
+                // the original file in place.
+                byte[] data = resize_byte(bmp, size, autosize, autosize_in, png);
+                if (data == null) return false;
                 zFILE.file_delete(file_path);
                 // The bytes are JPEG unless png is true, whatever extension file_path has.
-                zFILE.file_create(file_path, resize_byte(bmp, size, autosize, autosize_in, png));
+                zFILE.file_create(file_path, data);
                 return true;
             }
             catch
@@ -150,9 +152,11 @@ namespace Lib
                 try
                 {
                     MemoryStream ms = new MemoryStream(data);
-                    // The Bitmap is built from a stream that is closed straight after. GDI+ can
-                    // need that stream for later reads or saves of the image.
-                    Bitmap bitmap = new Bitmap(ms);
+                    // The decoded image is copied, so the returned Bitmap does not depend on the
+                    // stream that is closed straight after.
+                    Bitmap source = new Bitmap(ms);
+                    Bitmap bitmap = new Bitmap(source);
+                    source.Dispose();
                     ms.Close();
                     return bitmap;
                 }
@@ -262,7 +266,7 @@ namespace Lib
                         // autosize_in picks the side with the larger relative cut so the result
                         // fits inside size. For example, 400x200 into 200x150 gives offsets
                         // -200/-50, so the width rate is 2 and the result is 200x100.
-                        if (offset.Width >= offset.Height)
+                        if ((double)org_size.Height / dest_size.Height >= (double)org_size.Width / dest_size.Width)
                         {
                             rate = (double)org_size.Height / dest_size.Height;
                             // Truncating to int can round a side down to 0 for extreme aspect
@@ -277,9 +281,9 @@ namespace Lib
                     }
                     else
                     {
-                        // Without autosize_in, the side with the smaller cut is used, so the
-                        // result covers size and may overflow it on the other side.
-                        if (offset.Width <= offset.Height)
+                        // Without autosize_in, the side with the smaller relative cut is used, so
+                        // the result covers size and may overflow it on the other side.
+                        if ((double)org_size.Height / dest_size.Height <= (double)org_size.Width / dest_size.Width)
                         {
                             rate = (double)org_size.Height / dest_size.Height;
                             mod_size = new Size((int)(org_size.Width / rate), (int)(org_size.Height / rate));
@@ -295,7 +299,7 @@ namespace Lib
                 {
                     if (autosize_in)
                     {
-                        if (offset.Width >= offset.Height)
+                        if ((double)dest_size.Height / org_size.Height <= (double)dest_size.Width / org_size.Width)
                         {
                             rate = (double)dest_size.Height / org_size.Height;
                             mod_size = new Size((int)(org_size.Width * rate), (int)(org_size.Height * rate));
@@ -308,7 +312,7 @@ namespace Lib
                     }
                     else
                     {
-                        if (offset.Width <= offset.Height)
+                        if ((double)dest_size.Height / org_size.Height >= (double)dest_size.Width / org_size.Width)
                         {
                             rate = (double)dest_size.Height / org_size.Height;
                             mod_size = new Size((int)(org_size.Width * rate), (int)(org_size.Height * rate));
@@ -322,9 +326,12 @@ namespace Lib
                 }
                 else
                 {
-                    // Equal offsets on one side and mixed signs land here, and the original
-                    // dimensions are kept.
-                    mod_size = org_size;
+                    // Equal offsets on one side and mixed signs land here. The image is scaled by
+                    // the larger relative cut to fit, or the smaller one to cover.
+                    double rate_w = (double)org_size.Width / dest_size.Width;
+                    double rate_h = (double)org_size.Height / dest_size.Height;
+                    rate = autosize_in ? Math.Max(rate_w, rate_h) : Math.Min(rate_w, rate_h);
+                    mod_size = new Size((int)(org_size.Width / rate), (int)(org_size.Height / rate));
                 }
 
                 MemoryStream ms = new MemoryStream();
@@ -385,8 +392,10 @@ namespace Lib
                 // the MemoryStream throw, and that is caught as null.
                 byte[] data = resize_byte_basic(bmp, size, autosize, autosize_in, png);
                 MemoryStream ms = new MemoryStream(data);
-                // As in byte_to_bitmap, the stream is closed while the bitmap still refers to it.
-                Bitmap bitmap = new Bitmap(ms);
+                // As in byte_to_bitmap, the decoded image is copied before the stream is closed.
+                Bitmap source = new Bitmap(ms);
+                Bitmap bitmap = new Bitmap(source);
+                source.Dispose();
                 ms.Close();
                 return bitmap;
             }
