@@ -560,7 +560,7 @@ namespace Lib
                 src_file_data.Length,
                 sql_escape(prog_rev),
                 DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            cmd(command);
+            if (!cmd(command)) return false;
 
             ds = null;
             dt = null;
@@ -587,7 +587,11 @@ namespace Lib
             {
                 command = String.Format("insert into `file_update_data` values ('{0}','{1}','{2}','{3}');",
                     update_file_code, sql_escape(prog_name), i + 1, str_data[i]);
-                cmd(command);
+                if (!cmd(command))
+                {
+                    rollbak();
+                    return false;
+                }
             }
             commit();
 
