@@ -7,6 +7,7 @@ namespace Lib
 
         }
 
+        [System.ThreadStatic]
         static double temp_double = 0.0;
         public static double value_difference(double value1, double value2)
         {
@@ -83,7 +84,7 @@ namespace Lib
         public static double sell_price(double original_price, double sell_percent)
         {
             if (original_price == 0 || sell_percent == 0) return 0;
-            temp_double = original_price / (100 - sell_percent);
+            temp_double = original_price / (100 - sell_percent) * 100;
             return double.IsNaN(temp_double) ? 0 : temp_double;
         }
         public static double vat(object value, bool include_vat)
