@@ -646,6 +646,7 @@ namespace Lib
                     {
                         serial_rx_process(serial_rx_buffer.GetRange(0, i + 1).ToArray());
                         serial_rx_buffer.RemoveRange(0, i + 1);
+                        break;
                     }
                     if (i == serial_rx_buffer.Count - 1) ascii_0d_break = true;
                 }
@@ -730,7 +731,7 @@ namespace Lib
                         data = new ushort[serial_rx_buffer[2]];
                         for (int i = 0; i < data.Length; i++)
                         {
-                            data[i] = serial_rx_buffer[3];
+                            data[i] = serial_rx_buffer[3 + i];
                         }
                     }
                     else if (serial_rx_buffer[1] == 3 || serial_rx_buffer[1] == 4) //Word
