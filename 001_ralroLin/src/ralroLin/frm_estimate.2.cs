@@ -376,7 +376,7 @@ namespace ralroLin
                     // List entries begin with the customer key followed by ')', so the text before
                     // the first ')' is the key to look up.
                     find_txt = lb.Items[lb.SelectedIndex].ToString().Split(')')[0];
-                    find_colum = $"pkey='{find_txt}'";
+                    find_colum = $"pkey='{find_txt.Replace("'", "''")}'";
                 }
                 DataRow[] r = zzData.dt_public_customers.Select($"{find_colum}");
                 // When nothing matches, the detail fields are cleared but the typed name is left

@@ -707,7 +707,7 @@ namespace ralroLin
                     // A list entry is looked up by the text before its first ')', used as the
                     // pkey.
                     org_name = listbox.Items[listbox.SelectedIndex].ToString().Split(')')[0];
-                    filter = string.Format("pkey='{0}'", org_name);
+                    filter = string.Format("pkey='{0}'", org_name.Replace("'", "''"));
                 }
 
                 DataRow[] row = zzData.dt_public_customers.Select(filter);

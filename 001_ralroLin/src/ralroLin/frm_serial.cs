@@ -460,7 +460,7 @@ namespace ralroLin
                     text = lb.Items[lb.SelectedIndex].ToString().Split(')')[0]; // "pkey) 발주처명" 에서 pkey부분만 가져옴.
 
                     // '000' Integer Type으로 '0' 이 누락되지 않도록 String Type으로 쿼리 조건에 별도 처리
-                    query = string.Format("pkey='{0}'", text);
+                    query = string.Format("pkey='{0}'", text.Replace("'", "''"));
 
                 }
 
