@@ -296,6 +296,7 @@ namespace ralroLin
 			imgbox2.Image = zIMAGE.byte_to_image(thumbnail2);
 			imgbox3.Image = zIMAGE.byte_to_image(thumbnail3);
 			imgbox4.Image = zIMAGE.byte_to_image(thumbnail4);
+			img1 = img2 = img3 = img4 = null;
 		}
 
 		public Image img_load(string table_name, string pkey, int idx)
