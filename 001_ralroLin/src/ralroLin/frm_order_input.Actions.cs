@@ -533,7 +533,7 @@ namespace ralroLin
 
                 erow[0] = "";//no
                 erow[1] = "";//pkey
-                erow[2] = Lib.zX_TO_X.string_to_int32(DateTime.Now.ToString("HHmmss") + DateTime.Now.Millisecond.ToString() + i.ToString()) * -1;//list_pkey
+                erow[2] = -((int)DateTime.Now.TimeOfDay.TotalMilliseconds * 10 + i);//list_pkey
                 erow[3] = "";//items_list_pkey
 
                 erow[4] = 0;//items_no

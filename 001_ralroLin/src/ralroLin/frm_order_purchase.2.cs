@@ -491,7 +491,7 @@ namespace ralroLin
                     add_list = new object[zzData.dt_order_input_list.Columns.Count];
                 add_list[0] = "";
                 add_list[1] = "";// pkey
-                add_list[2] = Lib.zX_TO_X.string_to_int32(DateTime.Now.ToString("HHmmss") + DateTime.Now.Millisecond.ToString() + message_count.ToString()) * -1;
+                add_list[2] = -((int)DateTime.Now.TimeOfDay.TotalMilliseconds * 10 + message_count);
                 add_list[3] = "";// pkey
                 add_list[4] = 0;// count
                 add_list[5] = row["pkey"].ToString();// key2 (품목)
