@@ -313,7 +313,6 @@ namespace ralroLin
                                 ztb_items_txt.Tdb,                  //txt
                                 chk_serial.Checked);// 일련번호 자동생성여부
                 zMARIADB.cmd();
-                zMARIADB.commit();
             }
             else
             {
@@ -341,13 +340,9 @@ namespace ralroLin
                 zMARIADB.command  = String.Format("DELETE FROM t_made_list WHERE made_pkey='{0}';", pkey_org);
                 zMARIADB.command += String.Format("DELETE FROM t_made_detail WHERE made_pkey='{0}';", pkey_org);
                 zMARIADB.cmd();
-
-                zMARIADB.commit();
             }
 
             {
-                zMARIADB.transaction();
-
                 int num = 1;
                 zMARIADB.command = "";
                 foreach (DataRow r in zzData.dt_made_list.Rows)
@@ -368,7 +363,7 @@ namespace ralroLin
                     zMARIADB.command += ");";
                     num++;
                 }
-                zMARIADB.cmd();
+                bool saved = zMARIADB.cmd();
 
                 num = 1;
                 zMARIADB.command = "";
@@ -391,8 +386,15 @@ namespace ralroLin
                     zMARIADB.command += ");";
                     num++;
                 }
-                zMARIADB.cmd();
+                if (zMARIADB.command != "") saved &= zMARIADB.cmd();
 
+                // An order whose lines were not all written is rolled back whole, its old lines with it.
+                if (!saved)
+                {
+                    zMARIADB.rollbak();
+                    zMSG.Warning("실패!", zzGlobal.sys_time());
+                    return;
+                }
                 zMARIADB.commit();
             }
 
