@@ -96,6 +96,20 @@ public class AsTests : IDisposable
     }
 
     [Fact]
+    public void Customer_picked_from_the_list_by_a_code_holding_a_quote()
+    {
+        zMARIADB.cmd("INSERT INTO t_customers VALUES ('O''NEIL','오닐상사','','','02-999-9999','','','','','True','False','');");
+        Erp.Click(frm, "frm_Enter_Tick");   // the screen is entered again
+        Erp.Click(frm, "zbt_new_Click", "bt_new");
+        ListBox list = Erp.Get<ListBox>(frm, "listbox_customers");
+        list.Items.Add(zzData.dt_public_customers.Select("org_name='오닐상사'")[0]["name"]);
+        list.SelectedIndex = list.Items.Count - 1;
+        Erp.Call(frm, "ztb_Text_Find", list);
+
+        Assert.Equal(new[] { "O'NEIL", "오닐상사", "02-999-9999" }, new[] { Box("ztb_customers_pkey").T, Box("ztb_customers").T, Box("ztb_customers_tel").T });
+    }
+
+    [Fact]
     public void Open_modify_and_delete_cases_repost_and_restore_stock()
     {
         Register("TS250301-0001", "전원 불량", new[] { ("P001", "4"), ("P002", "2") }, photo1, photo2);

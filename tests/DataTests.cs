@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using Lib;
 using ralroLin;
@@ -77,7 +78,8 @@ public class DataDbTests : IDisposable
     }
 }
 
-/// <summary>The library members the settings file, the login's server list and the pickers use.</summary>
+/// <summary>The library members the settings file, the login's server list, the pickers, the printed amount
+/// in words and the pictures use.</summary>
 public class DataLibTests
 {
     [Fact]
@@ -112,5 +114,22 @@ public class DataLibTests
 
         Assert.Equal(new[] { "a", "local", "b", "c" }, zDATATABLE.select(dt, "", 4).Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
         Assert.Equal(new[] { "b", "c" }, zDATATABLE.select(dt, "name<>'a' and name<>'local'", 2).Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+    }
+
+    [Fact]
+    public void Amount_in_words_keeps_the_group_unit_before_a_lower_digit()
+    {
+        Assert.Equal("이십만천", zX_TO_X.long_to_hangle(201000));
+    }
+
+    [Fact]
+    public void Pictures_fitted_into_a_box_stay_inside_it()
+    {
+        foreach (var c in new[] { new { from = new Size(1000, 100), box = new Size(500, 20) }, new { from = new Size(100, 10), box = new Size(200, 100) } })
+        {
+            Size fitted = zIMAGE.byte_to_bitmap(zIMAGE.resize_byte(new Bitmap(c.from.Width, c.from.Height), c.box, true, true, true)).Size;
+            Assert.True(fitted.Width <= c.box.Width && fitted.Height <= c.box.Height, fitted.ToString());
+            Assert.True(fitted.Width == c.box.Width || fitted.Height == c.box.Height, fitted.ToString());
+        }
     }
 }

@@ -102,6 +102,23 @@ public class ZDlvTests : IDisposable
     }
 
     [Fact]
+    public void Up_and_down_move_the_line_shown_when_a_saved_line_before_it_was_deleted()
+    {
+        dt.AcceptChanges();             // the lines as loaded from the database
+        zDLV.dlv_ItemRemove(dlv, 0);    // 볼트 M6 is marked deleted and stays in the table
+        Pump(100);
+
+        zDLV.dlv_Select(dlv, 1);
+        zDLV.dlv_ItemUp(dlv);
+        zDLV.dlv_Select(dlv, 2);
+        zDLV.dlv_ItemDown(dlv);
+        Pump(100);
+
+        Assert.Equal(new[] { "와셔", "너트 M6", "스프링", "너트 M8" }, Names(dt.DefaultView.ToTable()));
+        Assert.Equal(DataRowState.Deleted, dt.Rows[0].RowState);
+    }
+
+    [Fact]
     public void Edited_quantity_goes_into_the_row_and_dlv_CellEditFinished_totals_it()
     {
         zDLV.dlv_Edit(dlv);
