@@ -10,7 +10,7 @@ using Tests;
 using Xunit;
 
 /// <summary>
-/// Sales and purchase analysis (issue 14): frm_sale_analyze and frm_order_analyze as the main
+/// Sales and purchase analysis: frm_sale_analyze and frm_order_analyze as the main
 /// window opens them, over the stock movements invoices and received purchase orders write.
 /// </summary>
 public class AnalysisTests : IDisposable

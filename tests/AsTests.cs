@@ -12,7 +12,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>After-service cases (A/S, issue 13) through frm_as's own handlers.</summary>
+/// <summary>After-service cases (A/S) through frm_as's own handlers.</summary>
 public class AsTests : IDisposable
 {
     const string db = "test_svc_as";

@@ -15,7 +15,7 @@ using Xunit;
 public class AloneCollection { }
 
 /// <summary>
-/// The updater (AutoUpdate, jobs.md U1) against the update server's stand-in (stubs/UpdateServer/setup.sql run):
+/// The updater (AutoUpdate) against the update server's stand-in (stubs/UpdateServer/setup.sql run):
 /// in a copy of its database of the test's own (test_update_u1), through the account the updater names, with a
 /// folder of the test's own as the updater's folder. Needs what the updater needs: MONO_IOMAP=all for its paths,
 /// and an entry assembly for zAPP, which xunit's app domain has not (xunit.console -noappdomain).

@@ -11,7 +11,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>BOM (부품표, issue 10) through frm_bom, frm_bom_etc and frm_bom_excel's own handlers.</summary>
+/// <summary>BOM (부품표) through frm_bom, frm_bom_etc and frm_bom_excel's own handlers.</summary>
 public class BomTests : IDisposable
 {
     string db = "test_make_bom";

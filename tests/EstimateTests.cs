@@ -10,7 +10,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>Estimates (견적서, issue 7) through frm_estimate's own handlers.</summary>
+/// <summary>Estimates (견적서) through frm_estimate's own handlers.</summary>
 public class EstimateTests : IDisposable
 {
     const string db = "test_sales_estimate";

@@ -11,7 +11,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>Invoices / delivery statements (거래명세서, issue 8) through frm_invoice's own handlers.</summary>
+/// <summary>Invoices / delivery statements (거래명세서) through frm_invoice's own handlers.</summary>
 public class InvoiceTests : IDisposable
 {
     const string db = "test_sales_invoice";

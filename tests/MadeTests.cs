@@ -7,7 +7,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>Production (생산, issue 11) through frm_made's own handlers.</summary>
+/// <summary>Production (생산) through frm_made's own handlers.</summary>
 public class MadeTests : IDisposable
 {
     const string db = "test_make_made";

@@ -10,7 +10,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>Material requirements (소요량 산출, issue 11) through frm_mrp and frm_mrp_order's own handlers.</summary>
+/// <summary>Material requirements (소요량 산출) through frm_mrp and frm_mrp_order's own handlers.</summary>
 public class MrpTests : IDisposable
 {
     const string db = "test_make_mrp";

@@ -10,7 +10,7 @@ using Tests;
 using Xunit;
 
 /// <summary>
-/// Printing (issue 6): frmPrint_Preview's printer/PDF choice in zINI/zConfig.ini [Printer], and the
+/// Printing: frmPrint_Preview's printer/PDF choice in zINI/zConfig.ini [Printer], and the
 /// preview-to-PDF path through the estimate screen's print handler. Runs in a folder of its own (the
 /// program's paths are relative to the current folder). Needs a printer queue (a CUPS PDF printer).
 /// </summary>

@@ -10,7 +10,7 @@ using Tests;
 using Xunit;
 
 /// <summary>
-/// Purchase orders and goods receipt (issue 9): the jobs of frm_order_purchase and frm_order_input,
+/// Purchase orders and goods receipt: the jobs of frm_order_purchase and frm_order_input,
 /// run through the screens' own handlers as the main window opens them, in a database of their own.
 /// </summary>
 public class PurchaseTests : IDisposable

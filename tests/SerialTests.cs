@@ -7,7 +7,7 @@ using ralroLin;
 using Tests;
 using Xunit;
 
-/// <summary>Serial numbers (일련번호, issue 12) through frm_serial's own handlers.</summary>
+/// <summary>Serial numbers (일련번호) through frm_serial's own handlers.</summary>
 public class SerialTests : IDisposable
 {
     const string db = "test_svc_serial";
