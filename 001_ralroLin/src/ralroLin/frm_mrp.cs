@@ -573,32 +573,32 @@ namespace ralroLin
                 sums = new double[dt_order_count];
 
                 #region sum 초기화
-                for (int int12 = 0; int12 < dt_order_count; int12++)
+                for (int order = 0; order < dt_order_count; order++)
                 {
-                    foreach (DataRow dr in dt_order_list[int12].Rows)
+                    foreach (DataRow dr in dt_order_list[order].Rows)
                     {
-                        sums[int12] += zX_TO_X.string_to_double(dr["total_price"]);
+                        sums[order] += zX_TO_X.string_to_double(dr["total_price"]);
                     }
                 }
                 #endregion
                 #region Row 추가
-                for (int int12 = 0; int12 < dt_order_count; int12++)
+                for (int order = 0; order < dt_order_count; order++)
                 {
                     DataRow iDR = dt_list.NewRow();
                     iDR["items_pkey"] = "- - - - -";
-                    if (dt_order_pkey.Rows[int12]["pkey"].ToString() == "") iDR["name"] = string.Format("  ▶ 미등록");
+                    if (dt_order_pkey.Rows[order]["pkey"].ToString() == "") iDR["name"] = string.Format("  ▶ 미등록");
                     else
                     {
-                        if (chk_price.Checked) iDR["name"] = string.Format("  ▶ ({0}) {1}    \\{2}", dt_order_pkey.Rows[int12]["pkey"], dt_order_pkey.Rows[int12]["name"], zX_TO_X.chipher(sums[int12]));
-                        else iDR["name"] = string.Format("  ▶ ({0}) {1}", dt_order_pkey.Rows[int12]["pkey"], dt_order_pkey.Rows[int12]["name"]);
+                        if (chk_price.Checked) iDR["name"] = string.Format("  ▶ ({0}) {1}    \\{2}", dt_order_pkey.Rows[order]["pkey"], dt_order_pkey.Rows[order]["name"], zX_TO_X.chipher(sums[order]));
+                        else iDR["name"] = string.Format("  ▶ ({0}) {1}", dt_order_pkey.Rows[order]["pkey"], dt_order_pkey.Rows[order]["name"]);
                     }
                     iDR["standard"] = " - - - - - - - - - - - - - - - - ";
                     iDR["vender"] = " - - - - - - - - - - - - - - ";
                     iDR["quantity"] = " - - - - - - - - ";
                     dt_list.Rows.Add(iDR.ItemArray);
-                    for (int int5 = 0; int5 < dt_order_list[int12].Rows.Count; int5++)
+                    for (int line = 0; line < dt_order_list[order].Rows.Count; line++)
                     {
-                        dt_list.Rows.Add(dt_order_list[int12].Rows[int5].ItemArray);
+                        dt_list.Rows.Add(dt_order_list[order].Rows[line].ItemArray);
                     }
                 }
                 #endregion
@@ -629,19 +629,19 @@ namespace ralroLin
             j -= page_count;
             #endregion
             ptable = new DataTable[page_count0];
-            for (int int11 = 0; int11 < page_count0; int11++)
+            for (int page = 0; page < page_count0; page++)
             {
-                ptable[int11] = new DataTable();
-                ptable[int11].Columns.Add("idx");
-                ptable[int11].Columns.Add("pkey");
-                ptable[int11].Columns.Add("name");
-                ptable[int11].Columns.Add("standard");
-                ptable[int11].Columns.Add("vender");
-                ptable[int11].Columns.Add("quantity");
-                ptable[int11].Columns.Add("price");
-                ptable[int11].Columns.Add("total_price");
-                ptable[int11].Columns.Add("now_quantity");
-                ptable[int11].Columns.Add("lack_quantity");
+                ptable[page] = new DataTable();
+                ptable[page].Columns.Add("idx");
+                ptable[page].Columns.Add("pkey");
+                ptable[page].Columns.Add("name");
+                ptable[page].Columns.Add("standard");
+                ptable[page].Columns.Add("vender");
+                ptable[page].Columns.Add("quantity");
+                ptable[page].Columns.Add("price");
+                ptable[page].Columns.Add("total_price");
+                ptable[page].Columns.Add("now_quantity");
+                ptable[page].Columns.Add("lack_quantity");
             }
             #region total 테이블
 
@@ -685,10 +685,10 @@ namespace ralroLin
 
 
             sort = 0;
-            for (int int3 = 0; int3 < j; int3++)
+            for (int row = 0; row < j; row++)
             {
                 items = new object[10];
-                DataRow dr = dt_list.Rows[int3];
+                DataRow dr = dt_list.Rows[row];
 
                 #region 정렬항목
                 if (dr["mrp_pkey"].ToString() == "") sort = 0;
@@ -719,7 +719,7 @@ namespace ralroLin
                 if (!chk_price.Checked) items[6] = items[7] = "";
                 if (zX_TO_X.string_to_int32(items[9]) == 0) items[9] = "";
 
-                ptable[(int3 + page_count) / i].Rows.Add(items);
+                ptable[(row + page_count) / i].Rows.Add(items);
             }
             #endregion
             #region 마무리 빈칸 채우기
@@ -771,17 +771,17 @@ namespace ralroLin
 
             #region 리스트 출력
             printViewer = new Microsoft.Reporting.WinForms.ReportViewer[page_count0];
-            for (int int14 = 0; int14 < page_count0; int14++)
+            for (int page = 0; page < page_count0; page++)
             {
-                printViewer[int14] = new Microsoft.Reporting.WinForms.ReportViewer();
-                if (int14 == 0) zRDLC.Init(printViewer[int14], "", true, "./RDLC/mrp_doc.rdlc");
-                else zRDLC.Init(printViewer[int14], "", true, "./RDLC/mrp_doc0.rdlc");
+                printViewer[page] = new Microsoft.Reporting.WinForms.ReportViewer();
+                if (page == 0) zRDLC.Init(printViewer[page], "", true, "./RDLC/mrp_doc.rdlc");
+                else zRDLC.Init(printViewer[page], "", true, "./RDLC/mrp_doc0.rdlc");
 
                 Microsoft.Reporting.WinForms.ReportDataSource rp = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", dt_total);
-                printViewer[int14].LocalReport.DataSources.Add(rp);
+                printViewer[page].LocalReport.DataSources.Add(rp);
 
-                rp = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", ptable[int14]);
-                printViewer[int14].LocalReport.DataSources.Add(rp);
+                rp = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", ptable[page]);
+                printViewer[page].LocalReport.DataSources.Add(rp);
 
                 Microsoft.Reporting.WinForms.ReportParameterCollection pcol = new Microsoft.Reporting.WinForms.ReportParameterCollection();
                 pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("pkey", dt.Rows[0]["pkey"].ToString()));
@@ -789,7 +789,7 @@ namespace ralroLin
                 pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("name", dt.Rows[0]["user_name"].ToString()));
                 pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("memo", dt.Rows[0]["memo"].ToString()));
                 pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("proof", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + zzGlobal.dr_user["name"].ToString() + "]"));
-                pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("page_number", (int14 + 1).ToString()));
+                pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("page_number", (page + 1).ToString()));
                 pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("total_page", page_count0.ToString()));
 
                 if (zzGlobal.img_logo) pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("url_logo", "file://" + new FileInfo("./IMG/logo.png").FullName));
@@ -798,7 +798,7 @@ namespace ralroLin
                 if (chk_price.Checked)
                 {
                     pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("list_total_price", zX_TO_X.chipher(list_total)));
-                    if (int14 == page_count0 - 1) pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("detail_total_price", zX_TO_X.chipher(sum)));
+                    if (page == page_count0 - 1) pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("detail_total_price", zX_TO_X.chipher(sum)));
                     else pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("detail_total_price", ""));
                 }
                 else
@@ -807,16 +807,16 @@ namespace ralroLin
                     pcol.Add(new Microsoft.Reporting.WinForms.ReportParameter("detail_total_price", ""));
                 }
 
-                printViewer[int14].LocalReport.SetParameters(pcol);
-                printViewer[int14].RefreshReport();
+                printViewer[page].LocalReport.SetParameters(pcol);
+                printViewer[page].RefreshReport();
             }
             #endregion
 
             #region report
             printPreviewDialog = new frmPrint_Preview(true);
             printPreviewDialog.bitmap_page = new Bitmap[printViewer.Length];
-            for (int int15 = 0; int15 < printViewer.Length; int15++)
-                printPreviewDialog.bitmap_page[int15] = zRDLC.Save_Bitmap(printViewer[int15]);
+            for (int page = 0; page < printViewer.Length; page++)
+                printPreviewDialog.bitmap_page[page] = zRDLC.Save_Bitmap(printViewer[page]);
 
             if (printPreviewDialog.ShowDialog() == DialogResult.Cancel) return;
 
@@ -831,23 +831,23 @@ namespace ralroLin
                     zRDLC.Save_PDF(printViewer[0], save_diaolog_result);
                 else
                 {
-                    for (int int16 = 0; int16 < page_count0; int16++)
+                    for (int page = 0; page < page_count0; page++)
                     {
                         string save_file_dir = zFILE.file_path_to_dir_name(save_diaolog_result);
                         save_file_dir += @"\";
                         save_file_dir += zFILE.file_path_to_file_name(save_diaolog_result);
-                        save_file_dir = save_file_dir + "_p" + (int16 + 1) + ".pdf";
+                        save_file_dir = save_file_dir + "_p" + (page + 1) + ".pdf";
 
-                        zRDLC.Save_PDF(printViewer[int16], save_file_dir);
+                        zRDLC.Save_PDF(printViewer[page], save_file_dir);
                     }
                 }
             }
             else
             {
-                for (int int16 = 0; int16 < page_count0; int16++)
+                for (int page = 0; page < page_count0; page++)
                 {
-                    printViewer[int16].PrinterSettings.PrinterName = printPreviewDialog.printer_name;
-                    zRDLC.Print(printViewer[int16], new Point(-10, 0));
+                    printViewer[page].PrinterSettings.PrinterName = printPreviewDialog.printer_name;
+                    zRDLC.Print(printViewer[page], new Point(-10, 0));
                 }
             }
             #endregion
@@ -871,70 +871,70 @@ namespace ralroLin
         #region dlv_mrp_list
         public void dlv_Init(FastDataListView[] dlv)
         {
-            for (int int1 = 0; int1 < dlv.Length; int1++)
+            for (int i = 0; i < dlv.Length; i++)
             {
-                if (dlv[int1].DataSource == null) return;
-                dlv[int1].Visible = false;
-                zDLV.dlv_Init(dlv[int1]);
+                if (dlv[i].DataSource == null) return;
+                dlv[i].Visible = false;
+                zDLV.dlv_Init(dlv[i]);
 
-                zDLV.col_Init(dlv[int1], 0,  "", 0);
-                zDLV.col_Init(dlv[int1], 1,  "", 45);
-                zDLV.col_Init(dlv[int1], 2,  "문서번호", 120);
-                zDLV.col_Init(dlv[int1], 3,  false);
-                zDLV.col_Init(dlv[int1], 4,  false);
-                zDLV.col_Init(dlv[int1], 5,  false);
-                zDLV.col_Init(dlv[int1], 6,  "내용", 350);
-                zDLV.col_Init(dlv[int1], 7,  false);
-                zDLV.col_Init(dlv[int1], 8,  false);
-                zDLV.col_Init(dlv[int1], 9,  "     메모", 300);
-                dlv[int1].AllColumns[9].HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-                zDLV.col_Init(dlv[int1], 10, false);
-                for (int int2 = 11; int2 < zDLV.dlv_ColumnsCount(dlv[int1]); int2++)
-                    dlv[int1].AllColumns[int2].IsVisible = false;
+                zDLV.col_Init(dlv[i], 0,  "", 0);
+                zDLV.col_Init(dlv[i], 1,  "", 45);
+                zDLV.col_Init(dlv[i], 2,  "문서번호", 120);
+                zDLV.col_Init(dlv[i], 3,  false);
+                zDLV.col_Init(dlv[i], 4,  false);
+                zDLV.col_Init(dlv[i], 5,  false);
+                zDLV.col_Init(dlv[i], 6,  "내용", 350);
+                zDLV.col_Init(dlv[i], 7,  false);
+                zDLV.col_Init(dlv[i], 8,  false);
+                zDLV.col_Init(dlv[i], 9,  "     메모", 300);
+                dlv[i].AllColumns[9].HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+                zDLV.col_Init(dlv[i], 10, false);
+                for (int j = 11; j < zDLV.dlv_ColumnsCount(dlv[i]); j++)
+                    dlv[i].AllColumns[j].IsVisible = false;
 
-                dlv[int1].FormatCell += new EventHandler<FormatCellEventArgs>(zDLV.dlv_FormatCell);
-                dlv[int1].SelectionChanged += new EventHandler(dlv_SelectionChanged);
-                dlv[int1].MouseDoubleClick += new MouseEventHandler(dlv_MouseDoubleClick);
+                dlv[i].FormatCell += new EventHandler<FormatCellEventArgs>(zDLV.dlv_FormatCell);
+                dlv[i].SelectionChanged += new EventHandler(dlv_SelectionChanged);
+                dlv[i].MouseDoubleClick += new MouseEventHandler(dlv_MouseDoubleClick);
                 
-                dlv[int1].RebuildColumns();
-                zDLV.dlv_Selected_Clear(dlv[int1]);
-                dlv[int1].Visible = true;
+                dlv[i].RebuildColumns();
+                zDLV.dlv_Selected_Clear(dlv[i]);
+                dlv[i].Visible = true;
             }
         }
         #endregion
         #region dlv_mrp_items
         public void dlv_Init_Items(FastDataListView[] dlv)
         {
-            for (int int1 = 0; int1 < dlv.Length; int1++)
+            for (int i = 0; i < dlv.Length; i++)
             {
-                if (dlv[int1].DataSource == null) return;
-                dlv[int1].Visible = false;
-                zDLV.dlv_Init(dlv[int1]);
+                if (dlv[i].DataSource == null) return;
+                dlv[i].Visible = false;
+                zDLV.dlv_Init(dlv[i]);
 
-                zDLV.col_Init(dlv[int1], 0, "", 0);
-                zDLV.col_Init(dlv[int1], 1, "", 45);
-                zDLV.col_Init(dlv[int1], 2, "품목코드", 70);
-                zDLV.col_Init(dlv[int1], 3, "구분", 75);
-                if (int1 < (dlv.Length - 1)) zDLV.col_Init(dlv[int1], 3, "구분", 75, false);
-                zDLV.col_Init(dlv[int1], 4, "품목명", 300);
-                zDLV.col_Init(dlv[int1], 5, "규격", 150);
-                zDLV.col_Init(dlv[int1], 6, "제조사", 120);
-                zDLV.col_Init(dlv[int1], 7, "수량", 65);
-                zDLV.col_Init(dlv[int1], 8, "매입가", 85);
-                zDLV.col_Init(dlv[int1], 9, "판매가", 85);
-                zDLV.col_Init(dlv[int1], 10, false);
-                zDLV.col_Init(dlv[int1], 11, "     메모", 300);
-                dlv[int1].AllColumns[11].HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-                for (int int2 = 12; int2 < zDLV.dlv_ColumnsCount(dlv[int1]); int2++)
-                    dlv[int1].AllColumns[int2].IsVisible = false;
+                zDLV.col_Init(dlv[i], 0, "", 0);
+                zDLV.col_Init(dlv[i], 1, "", 45);
+                zDLV.col_Init(dlv[i], 2, "품목코드", 70);
+                zDLV.col_Init(dlv[i], 3, "구분", 75);
+                if (i < (dlv.Length - 1)) zDLV.col_Init(dlv[i], 3, "구분", 75, false);
+                zDLV.col_Init(dlv[i], 4, "품목명", 300);
+                zDLV.col_Init(dlv[i], 5, "규격", 150);
+                zDLV.col_Init(dlv[i], 6, "제조사", 120);
+                zDLV.col_Init(dlv[i], 7, "수량", 65);
+                zDLV.col_Init(dlv[i], 8, "매입가", 85);
+                zDLV.col_Init(dlv[i], 9, "판매가", 85);
+                zDLV.col_Init(dlv[i], 10, false);
+                zDLV.col_Init(dlv[i], 11, "     메모", 300);
+                dlv[i].AllColumns[11].HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+                for (int j = 12; j < zDLV.dlv_ColumnsCount(dlv[i]); j++)
+                    dlv[i].AllColumns[j].IsVisible = false;
 
-                dlv[int1].FormatCell += new EventHandler<FormatCellEventArgs>(zDLV.dlv_FormatCell);
-                dlv[int1].SelectionChanged += new EventHandler(dlv_items_SelectionChanged);
-                dlv[int1].MouseDoubleClick += new MouseEventHandler(dlv_items_MouseDoubleClick);
+                dlv[i].FormatCell += new EventHandler<FormatCellEventArgs>(zDLV.dlv_FormatCell);
+                dlv[i].SelectionChanged += new EventHandler(dlv_items_SelectionChanged);
+                dlv[i].MouseDoubleClick += new MouseEventHandler(dlv_items_MouseDoubleClick);
 
-                dlv[int1].RebuildColumns();
-                zDLV.dlv_Selected_Clear(dlv[int1]);
-                dlv[int1].Visible = true;
+                dlv[i].RebuildColumns();
+                zDLV.dlv_Selected_Clear(dlv[i]);
+                dlv[i].Visible = true;
             }
         }
         #endregion
@@ -1420,11 +1420,11 @@ namespace ralroLin
                 zzData.dt_mrp = new DataTable[count];
                 zzDLV.dlv_mrp = new FastDataListView[count];
                 zzData.tab_mrp = new TabPage[count];
-                for (int int1 = 0; int1 < count; int1++)
+                for (int i = 0; i < count; i++)
                 {
-                    zzData.dt_mrp[int1] = new DataTable();
-                    zzDLV.dlv_mrp[int1] = new FastDataListView();
-                    zzData.tab_mrp[int1] = new TabPage();
+                    zzData.dt_mrp[i] = new DataTable();
+                    zzDLV.dlv_mrp[i] = new FastDataListView();
+                    zzData.tab_mrp[i] = new TabPage();
                 }
             }
             zzData.dt_mrp[0] = zzData.t_mrp.Copy(); //리스트 불러오기
@@ -1437,13 +1437,13 @@ namespace ralroLin
                 tabControl.TabPages.Clear();
                 Size s = gbox.Size;
                 gbox.Size = new Size(0, 0);
-                for (int int2 = 0; int2 < count; int2++)
+                for (int i = 0; i < count; i++)
                 {
-                    zzDLV.dlv_mrp[int2].Dock = DockStyle.Fill;
-                    zzDLV.dlv_mrp[int2].DataSource = zzData.dt_mrp[int2];
-                    zzData.tab_mrp[int2].Text = text[int2];
-                    zzData.tab_mrp[int2].Controls.Add(zzDLV.dlv_mrp[int2]);
-                    tabControl.TabPages.Add(zzData.tab_mrp[int2]);
+                    zzDLV.dlv_mrp[i].Dock = DockStyle.Fill;
+                    zzDLV.dlv_mrp[i].DataSource = zzData.dt_mrp[i];
+                    zzData.tab_mrp[i].Text = text[i];
+                    zzData.tab_mrp[i].Controls.Add(zzDLV.dlv_mrp[i]);
+                    tabControl.TabPages.Add(zzData.tab_mrp[i]);
                 }
                 dlv_Init(zzDLV.dlv_mrp);
                 gbox.Size = s;
@@ -1452,8 +1452,8 @@ namespace ralroLin
             }
             else
             {
-                for (int int2 = 0; int2 < count; int2++)
-                    zzDLV.dlv_mrp[int2].DataSource = zzData.dt_mrp[int2];
+                for (int i = 0; i < count; i++)
+                    zzDLV.dlv_mrp[i].DataSource = zzData.dt_mrp[i];
             }
         }
 
@@ -1472,44 +1472,44 @@ namespace ralroLin
                 zzData.dt_mrp_items = new DataTable[count];
                 zzDLV.dlv_mrp_items = new FastDataListView[count];
                 zzData.tab_mrp_items = new TabPage[count];
-                for (int int1 = 0; int1 < count; int1++)
+                for (int i = 0; i < count; i++)
                 {
-                    zzData.dt_mrp_items[int1] = new DataTable();
-                    zzDLV.dlv_mrp_items[int1] = new FastDataListView();
-                    zzData.tab_mrp_items[int1] = new TabPage();
+                    zzData.dt_mrp_items[i] = new DataTable();
+                    zzDLV.dlv_mrp_items[i] = new FastDataListView();
+                    zzData.tab_mrp_items[i] = new TabPage();
                 }
             }
             else
             {
-                for (int int2 = 0; int2 < zzData.dt_items_pkey.Rows.Count; int2++)
-                    zzData.tab_mrp_items[int2 + 1].Text = zzData.dt_items_pkey.Rows[int2]["name"].ToString();
+                for (int i = 0; i < zzData.dt_items_pkey.Rows.Count; i++)
+                    zzData.tab_mrp_items[i + 1].Text = zzData.dt_items_pkey.Rows[i]["name"].ToString();
             }
 
 
 
-            for (int int3 = 0; int3 < count; int3++)
+            for (int i = 0; i < count; i++)
             {
-                if (int3 == 0)
+                if (i == 0)
                 {
-                    text[int3] = "전체";
-                    zzData.dt_mrp_items[int3] = zzData.t_items.Copy();
+                    text[i] = "전체";
+                    zzData.dt_mrp_items[i] = zzData.t_items.Copy();
                 }
-                else if (int3 < (count - 1))
+                else if (i < (count - 1))
                 {
-                    name = zzData.dt_items_pkey.Rows[int3 - 1]["name"];
-                    text[int3] = name.ToString();
-                    zzData.dt_mrp_items[int3] = zDATATABLE.select(zzData.t_items, string.Format("pkey_name='{0}'", name));
+                    name = zzData.dt_items_pkey.Rows[i - 1]["name"];
+                    text[i] = name.ToString();
+                    zzData.dt_mrp_items[i] = zDATATABLE.select(zzData.t_items, string.Format("pkey_name='{0}'", name));
                 }
                 else
                 {
                     string odby = "";
-                    for (int int6 = 0; int6 < (count - 2); int6++)
+                    for (int j = 0; j < (count - 2); j++)
                     {
-                        odby += string.Format("pkey_name<>'{0}'", zzData.dt_items_pkey.Rows[int6]["name"]);
-                        if (int6 < (count - 3)) odby += " and ";
+                        odby += string.Format("pkey_name<>'{0}'", zzData.dt_items_pkey.Rows[j]["name"]);
+                        if (j < (count - 3)) odby += " and ";
                     }
-                    text[int3] = "기타";
-                    zzData.dt_mrp_items[int3] = zDATATABLE.select(zzData.t_items, odby);
+                    text[i] = "기타";
+                    zzData.dt_mrp_items[i] = zDATATABLE.select(zzData.t_items, odby);
                 }
             }
 
@@ -1521,14 +1521,14 @@ namespace ralroLin
                 Size s = gbox_items.Size;
                 gbox_items.Size = new Size(0, 0);
                 gbox_items.Visible = true;
-                for (int int2 = 0; int2 < count; int2++)
+                for (int i = 0; i < count; i++)
                 {
-                    zzDLV.dlv_mrp_items[int2].Dock = DockStyle.Fill;
-                    zzDLV.dlv_mrp_items[int2].DataSource = zzData.dt_mrp_items[int2];
-                    zzData.tab_mrp_items[int2].Text = text[int2];
-                    zzData.tab_mrp_items[int2].Controls.Add(zzDLV.dlv_mrp_items[int2]);
+                    zzDLV.dlv_mrp_items[i].Dock = DockStyle.Fill;
+                    zzDLV.dlv_mrp_items[i].DataSource = zzData.dt_mrp_items[i];
+                    zzData.tab_mrp_items[i].Text = text[i];
+                    zzData.tab_mrp_items[i].Controls.Add(zzDLV.dlv_mrp_items[i]);
 
-                    tabControl_Items.TabPages.Add(zzData.tab_mrp_items[int2]);
+                    tabControl_Items.TabPages.Add(zzData.tab_mrp_items[i]);
                 }
                 dlv_Init_Items(zzDLV.dlv_mrp_items);
                 gbox_items.Size = s;
@@ -1538,8 +1538,8 @@ namespace ralroLin
             }
             else
             {
-                for (int int2 = 0; int2 < count; int2++)
-                    zzDLV.dlv_mrp_items[int2].DataSource = zzData.dt_mrp_items[int2];
+                for (int i = 0; i < count; i++)
+                    zzDLV.dlv_mrp_items[i].DataSource = zzData.dt_mrp_items[i];
             }
         }
 
@@ -1802,10 +1802,10 @@ namespace ralroLin
             #endregion
 
             #region order_quantity 유효성 검사
-            for (int int2 = 0; int2 < d.Rows.Count; int2++)
+            for (int i = 0; i < d.Rows.Count; i++)
             {
-                if (!(zX_TO_X.string_to_int32(d.Rows[int2]["order_quantity"]) > 0))
-                    d.Rows[int2]["order_quantity"] = "0";
+                if (!(zX_TO_X.string_to_int32(d.Rows[i]["order_quantity"]) > 0))
+                    d.Rows[i]["order_quantity"] = "0";
             }
 
             if (order_zero_remove)
@@ -1821,7 +1821,7 @@ namespace ralroLin
             if (ds.Length != 0)
             {
                 dt_order_pkey.Rows.Add("", "", (int)ds.Length);
-                for (int int2 = 0; int2 < ds.Length; int2++) d.Rows.Remove(ds[int2]);
+                for (int i = 0; i < ds.Length; i++) d.Rows.Remove(ds[i]);
             }
 
             while (true)
@@ -1829,7 +1829,7 @@ namespace ralroLin
                 if (d.Rows.Count == 0) break;
                 ds = d.Select(string.Format("customers_pkey='{0}'", d.Rows[0]["customers_pkey"]));
                 dt_order_pkey.Rows.Add(d.Rows[0]["customers_pkey"], d.Rows[0]["customers_name"], (int)ds.Length);
-                for (int int3 = 0; int3 < ds.Length; int3++) d.Rows.Remove(ds[int3]);
+                for (int i = 0; i < ds.Length; i++) d.Rows.Remove(ds[i]);
             }
             #endregion
 
@@ -1846,13 +1846,13 @@ namespace ralroLin
             d = d_all.Copy();
             dt_order_list = new DataTable[dt_order_count];
 
-            for (int int1 = 0; int1 < dt_order_list.Length; int1++)
+            for (int i = 0; i < dt_order_list.Length; i++)
             {
-                dt_order_list[int1] = d.Clone();
-                ds = d.Select(string.Format("customers_pkey='{0}'", dt_order_pkey.Rows[int1][0]));
+                dt_order_list[i] = d.Clone();
+                ds = d.Select(string.Format("customers_pkey='{0}'", dt_order_pkey.Rows[i][0]));
                 foreach (DataRow dr in ds)
                 {
-                    dt_order_list[int1].Rows.Add(dr.ItemArray);
+                    dt_order_list[i].Rows.Add(dr.ItemArray);
                 }
             }
             #endregion
@@ -1871,7 +1871,7 @@ namespace ralroLin
                 object[] copys = dr.ItemArray;
                 object[] items = new object[copys.Length + 4];
 
-                for (int int1 = 0; int1 < copys.Length; int1++) items[int1] = copys[int1];
+                for (int i = 0; i < copys.Length; i++) items[i] = copys[i];
                 items[items.Length - 4] = zX_TO_X.string_to_int32(items[items.Length - 5]) * -1;
                 items[items.Length - 4] = zX_TO_X.chipher(items[items.Length - 4]);
                 DataRow[] ds = zzData.t_items.Select(string.Format("pkey='{0}'", dr["items_pkey"]));
