@@ -594,34 +594,34 @@ namespace ralroLin {
                 // loop below.
                 DataTable output = zMARIADB.dt.Copy();
 
-                object obj1, obj2, obj3;
-                int qunatity = 0;
+                object warehousing_pkey, quantity, items_pkey;
+                int stock = 0;
                 foreach (DataRow dr_output in output.Rows)
                 {
-                    obj1 = MySqlHelper.EscapeString(Convert.ToString(dr_output["pkey"]));
-                    obj2 = dr_output["quantity"];
-                    obj3 = MySqlHelper.EscapeString(Convert.ToString(dr_output["items_pkey"]));
+                    warehousing_pkey = MySqlHelper.EscapeString(Convert.ToString(dr_output["pkey"]));
+                    quantity = dr_output["quantity"];
+                    items_pkey = MySqlHelper.EscapeString(Convert.ToString(dr_output["items_pkey"]));
 
-                    zMARIADB.command = $"DELETE FROM t_warehousing_files WHERE pkey='{obj3}';";
+                    zMARIADB.command = $"DELETE FROM t_warehousing_files WHERE pkey='{items_pkey}';";
                     zMARIADB.cmd();
 
-                    zMARIADB.command = $"SELECT quantity FROM t_items WHERE pkey='{obj3}';";
+                    zMARIADB.command = $"SELECT quantity FROM t_items WHERE pkey='{items_pkey}';";
                     zMARIADB.cmd_read();
                     // If the item row is not found, the quantity read earlier is not replaced.
                     if (zMARIADB.dt.Rows.Count != 0)
                     {
-                        qunatity = zX_TO_X.string_to_int32(zMARIADB.dt.Rows[0]["quantity"]);
+                        stock = zX_TO_X.string_to_int32(zMARIADB.dt.Rows[0]["quantity"]);
                     }
                     // The movement quantity is taken off the item stock. For example, stock 10
                     // with a movement of 3 becomes 7, and a movement of -3 would make it 13.
-                    qunatity += zX_TO_X.string_to_int32(obj2) * -1;
+                    stock += zX_TO_X.string_to_int32(quantity) * -1;
 
                     // The new quantity passes through zX_TO_X.chipher before it is stored, so the
                     // stored value is not the plain number.
-                    zMARIADB.command = $"UPDATE t_items set quantity='{MySqlHelper.EscapeString(Convert.ToString(zX_TO_X.chipher(qunatity)))}' WHERE pkey='{obj3}';";
+                    zMARIADB.command = $"UPDATE t_items set quantity='{MySqlHelper.EscapeString(Convert.ToString(zX_TO_X.chipher(stock)))}' WHERE pkey='{items_pkey}';";
                     zMARIADB.cmd();
 
-                    zMARIADB.command = $"DELETE FROM t_warehousing WHERE pkey='{obj1}';";
+                    zMARIADB.command = $"DELETE FROM t_warehousing WHERE pkey='{warehousing_pkey}';";
                     zMARIADB.cmd();
 
                     // This runs once for each movement row with the same condition. Serials are
