@@ -41,21 +41,21 @@ namespace ralroLin
             DataTable dt_sel = Lib.zDLV.dlv_Selected(dlv_sel);
             if (dt_sel == null) return;
 
-            DataTable dt_1 = new DataTable();
+            DataTable dt_lines = new DataTable();
 
             // Column order must match the obj indexes below and the DataSet1 fields in both RDLC
             // layouts.
-            dt_1.Columns.Add("idx");
-            dt_1.Columns.Add("pkey");
-            dt_1.Columns.Add("name");
-            dt_1.Columns.Add("standard");
-            dt_1.Columns.Add("vender");
-            dt_1.Columns.Add("quantity");
-            dt_1.Columns.Add("unit");
-            dt_1.Columns.Add("price");
-            dt_1.Columns.Add("total_price");
-            dt_1.Columns.Add("vat");
-            dt_1.Columns.Add("memo");
+            dt_lines.Columns.Add("idx");
+            dt_lines.Columns.Add("pkey");
+            dt_lines.Columns.Add("name");
+            dt_lines.Columns.Add("standard");
+            dt_lines.Columns.Add("vender");
+            dt_lines.Columns.Add("quantity");
+            dt_lines.Columns.Add("unit");
+            dt_lines.Columns.Add("price");
+            dt_lines.Columns.Add("total_price");
+            dt_lines.Columns.Add("vat");
+            dt_lines.Columns.Add("memo");
 
             object[] obj;
             int idx = 0;
@@ -64,7 +64,7 @@ namespace ralroLin
 
             foreach (DataRow dr in dt.Rows)
             {
-                obj = new object[dt_1.Columns.Count];
+                obj = new object[dt_lines.Columns.Count];
                 // The row number starts at 1 and continues into the padding rows, so a 3-line
                 // order pads with numbers 4 to 25.
                 obj[0] = ++idx;
@@ -107,16 +107,16 @@ namespace ralroLin
                 // hides it.
                 if (chk_vender.Checked == false) obj[4] = "";
 
-                dt_1.Rows.Add(obj);
+                dt_lines.Rows.Add(obj);
             }
 
-            int row_cnt = dt_1.Rows.Count;
+            int row_cnt = dt_lines.Rows.Count;
             // Blank rows fill the sheet up to 25, so the table always has 25 rows.
             int row_limit = 25 - row_cnt;
 
             for (int i = 0; i < row_limit; i++)
             {
-                obj = new object[dt_1.Columns.Count];
+                obj = new object[dt_lines.Columns.Count];
                 obj[0] = (row_cnt + 1 + i).ToString();
 
                 // Only the first blank row carries the "이하여백" marker. The dashes are shorter when
@@ -129,7 +129,7 @@ namespace ralroLin
                         obj[2] = "     -------- [ 이하여백 ] --------";
                 }
 
-                dt_1.Rows.Add(obj);
+                dt_lines.Rows.Add(obj);
             }
 
             ReportViewer rv = new ReportViewer();
@@ -140,7 +140,7 @@ namespace ralroLin
             else
                 Lib.zRDLC.Init(rv, "", "./RDLC/order_purchase_doc.rdlc");
 
-            ReportDataSource rds1 = new ReportDataSource("DataSet1", dt_1);
+            ReportDataSource rds1 = new ReportDataSource("DataSet1", dt_lines);
             rv.LocalReport.DataSources.Add(rds1);
 
             ReportParameterCollection param = new ReportParameterCollection();
