@@ -10,7 +10,7 @@ if [ -n "$need" ]; then
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
-bash 001_ralroLin/db/setup.sh
+bash ralroLin/db/setup.sh
 mysql -u root < stubs/UpdateServer/setup.sql
 # a printer for the print jobs: CUPS with a PDF queue
 service cups start >/dev/null 2>&1 || true

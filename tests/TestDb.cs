@@ -4,7 +4,7 @@ using MySql.Data.MySqlClient;
 using ralroLin;
 
 /// <summary>
-/// A test's own MariaDB database: Open drops and creates it, loads 001_ralroLin/db/ertech_erp.sql
+/// A test's own MariaDB database: Open drops and creates it, loads ralroLin/db/ertech_erp.sql
 /// and connects the program to it (Lib.zMARIADB and zzGlobal.db_*), as the login does.
 /// </summary>
 public static class TestDb
@@ -14,8 +14,8 @@ public static class TestDb
     public static void Open(string dbName)
     {
         string dir = Path.GetDirectoryName(typeof(TestDb).Assembly.Location);
-        while (!File.Exists(Path.Combine(dir, "001_ralroLin/db/ertech_erp.sql"))) dir = Path.GetDirectoryName(dir);
-        string schema = File.ReadAllText(Path.Combine(dir, "001_ralroLin/db/ertech_erp.sql"));
+        while (!File.Exists(Path.Combine(dir, "ralroLin/db/ertech_erp.sql"))) dir = Path.GetDirectoryName(dir);
+        string schema = File.ReadAllText(Path.Combine(dir, "ralroLin/db/ertech_erp.sql"));
 
         Run($"DROP DATABASE IF EXISTS `{dbName}`; CREATE DATABASE `{dbName}` DEFAULT CHARSET utf8mb4; USE `{dbName}`; " + schema);
 
@@ -25,7 +25,7 @@ public static class TestDb
         zzGlobal.db_id = "root";
         zzGlobal.db_pw = Password;
         if (!Lib.zMARIADB.open(zzGlobal.db_ip, zzGlobal.db_port, dbName, zzGlobal.db_id, zzGlobal.db_pw))
-            throw new InvalidOperationException("cannot open " + dbName + " (run 001_ralroLin/db/setup.sh)");
+            throw new InvalidOperationException("cannot open " + dbName + " (run ralroLin/db/setup.sh)");
     }
 
     public static void Drop(string dbName)

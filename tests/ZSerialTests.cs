@@ -5,7 +5,7 @@ using Tests;
 using Xunit;
 
 /// <summary>
-/// The serial-port terminal form (003_Lib zSERIAL): a HEX frame typed in a send slot goes out
+/// The serial-port terminal form (zSERIAL zSERIAL): a HEX frame typed in a send slot goes out
 /// with the check the form adds, through the slot's button handler and zSEND, which hands the frame it
 /// writes to zTX (before the port check, so no device is needed here).
 /// </summary>

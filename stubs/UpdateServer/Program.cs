@@ -1,4 +1,4 @@
-// Stand-in for the update server of the updater (002_Lib/src/AutoUpdate), whose maker's server can't be had.
+// Stand-in for the update server of the updater (Lib/src/AutoUpdate), whose maker's server can't be had.
 // The updater reads its server's address from a web address (frmMain.frmMain_Shown), then reads every row of
 // t_ver_file from the database erp_info on that address (made by setup.sql on the local MariaDB).
 //

@@ -1,4 +1,4 @@
--- Stand-in for the update server of the updater (002_Lib/src/AutoUpdate), whose maker's server can't be had:
+-- Stand-in for the update server of the updater (Lib/src/AutoUpdate), whose maker's server can't be had:
 -- this makes its database on the local MariaDB. Run it once as the MariaDB administrator:
 --     mysql -u root < stubs/UpdateServer/setup.sql
 -- It makes the database erp_info with t_ver_file (the columns the updater reads: frmMain.fn_thread_invoke1)

@@ -3,7 +3,7 @@
 -- INSERT (INSERT INTO t VALUES (...)). Values are written as quoted text by the code (numbers as
 -- '1,234', dates as 'yyyy-MM-dd' or '', flags as 'True'/'False'), so the columns are text;
 -- INT only for auto keys and the unquoted line numbers; LONGBLOB for images.
--- Load: mysql ertech_erp < ertech_erp.sql  (001_ralroLin/db/setup.sh does it).
+-- Load: mysql ertech_erp < ertech_erp.sql  (ralroLin/db/setup.sh does it).
 
 SET NAMES utf8mb4;
 

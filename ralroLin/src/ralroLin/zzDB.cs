@@ -10,7 +10,7 @@ using Lib;
 namespace ralroLin
 {
     /// <summary>
-    /// The local database (ertech_erp, schema in 001_ralroLin/db/ertech_erp.sql) as the screens
+    /// The local database (ertech_erp, schema in ralroLin/db/ertech_erp.sql) as the screens
     /// see it: loads the zzData tables, numbers the documents and issues the serial numbers.
     /// Tables shown in lists get two blank UI columns in front (0 hidden, 1 row number), and the
     /// columns the lists show come next in the order of each screen's dlv_Init.
