@@ -1820,7 +1820,7 @@ namespace ralroLin
             ds = d.Select("customers_pkey=''");
             if (ds.Length != 0)
             {
-                dt_order_pkey.Rows.Add("", "", (int)ds.Length);
+                dt_order_pkey.Rows.Add("", "", ds.Length);
                 for (int i = 0; i < ds.Length; i++) d.Rows.Remove(ds[i]);
             }
 
@@ -1828,7 +1828,7 @@ namespace ralroLin
             {
                 if (d.Rows.Count == 0) break;
                 ds = d.Select(string.Format("customers_pkey='{0}'", d.Rows[0]["customers_pkey"]));
-                dt_order_pkey.Rows.Add(d.Rows[0]["customers_pkey"], d.Rows[0]["customers_name"], (int)ds.Length);
+                dt_order_pkey.Rows.Add(d.Rows[0]["customers_pkey"], d.Rows[0]["customers_name"], ds.Length);
                 for (int i = 0; i < ds.Length; i++) d.Rows.Remove(ds[i]);
             }
             #endregion
