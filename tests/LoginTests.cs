@@ -103,6 +103,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Login_starts_when_the_settings_list_no_server()
+        {
+            File.Delete(Path.Combine(dir, "zINI/zConfig.ini"));
+            frmLogin login = start(db);
+
+            Assert.True(login.Visible);
+        }
+
+        [Fact]
         public void Server_box_keeps_the_typed_hosts_at_most_five_with_local()
         {
             frmLogin login = start(db);
