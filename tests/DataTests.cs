@@ -123,6 +123,12 @@ public class DataLibTests
     }
 
     [Fact]
+    public void Four_bytes_read_back_as_the_exact_int()
+    {
+        Assert.Equal(16777217d, zX_TO_X.byte_to_int32(new byte[] { 0x01, 0x00, 0x00, 0x01 }));
+    }
+
+    [Fact]
     public void Pictures_fitted_into_a_box_stay_inside_it()
     {
         foreach (var c in new[] { new { from = new Size(1000, 100), box = new Size(500, 20) }, new { from = new Size(100, 10), box = new Size(200, 100) } })

@@ -571,7 +571,7 @@ namespace Lib
         /// </summary>
         /// <param name="data"></param>
         /// <returns></returns>
-        public static float byte_to_int32 (byte[] data)
+        public static int byte_to_int32 (byte[] data)
         {
             // Expects big-endian bytes. zBYTE.reverse flips them before BitConverter reads them on
             // little-endian Windows, so 00 00 01 00 gives 256. Any length other than 4 gives 0.
